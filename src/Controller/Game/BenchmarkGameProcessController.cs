@@ -9,7 +9,6 @@ namespace Planet.Controller.Game
     using Controller.Game.HUD;
     using Controller.Map;
     using Controller.Network;
-    using Controller.NetworkMessageHandle;
     using Controller.ProgressBar;
     using Controller.Shared.Spinner;
     using Enums;

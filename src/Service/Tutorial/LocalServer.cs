@@ -317,7 +317,7 @@ namespace Planet.Service.Tutorial {
 
 		protected virtual void OnChat(ProtoAction protoAction) {
 			pChatAction chatAction = protoAction.Msg.chat_action;
-			ProcessEventService.ProcessProtoChatEvent(Account.PlayerId, chatAction.message, Tools.Tools.GetLocalePrefix());
+			ProcessEventService.ProcessProtoChatEvent(Account.PlayerId, chatAction.message, Planet.Tools.Tools.GetLocalePrefix());
 		}
 
 		protected virtual void OnCloseBlockEntity(ProtoAction protoAction) {
@@ -523,7 +523,7 @@ namespace Planet.Service.Tutorial {
 							},
 							size = (chest[chestIndex] != null ? chest[chestIndex].StackSize : 0) + moveInventoryItem.count
 						}
-					}, false);
+					}, true);
 				}
 				else {
 					var chestSource = chest[moveInventoryItem.source_slot];
@@ -557,7 +557,7 @@ namespace Planet.Service.Tutorial {
 								},
 								size = stackSize > 0 ? stackSize : 0
 							}
-						}, false);
+						}, true);
 				}
 			}
 
@@ -597,7 +597,7 @@ namespace Planet.Service.Tutorial {
 									? furnaceTileEntity[moveInventoryItem.target_slot].StackSize
 									: 0) + moveInventoryItem.count
 							}
-						}, false);
+						}, true);
 				}
 				else {
 					var fuelSource = furnaceTileEntity[moveInventoryItem.source_slot];
@@ -627,7 +627,7 @@ namespace Planet.Service.Tutorial {
 								},
 								size = stackSize > 0 ? stackSize : 0
 							}
-						}, false);
+						}, true);
 				}
 
 				// Smelting starts only when slots 0 and 1 both hold a stack. The tile entity is
@@ -687,7 +687,7 @@ namespace Planet.Service.Tutorial {
 							},
 							size = stackSize > 0 ? stackSize : 0
 						}
-					}, false);
+					}, true);
 
 					// The smelt result is sent after a delay, once per move that finds both
 					// furnace slots 0 and 1 filled. Output slot 2 grows by one (empty gives 1, a
@@ -709,20 +709,20 @@ namespace Planet.Service.Tutorial {
 									},
 									size = stackIndex
 								}
-							}, false);
+							}, true);
 						int itemStackSize = furnaceTileEntity[0].StackSize - 1;
 						ProcessEventService.ProcessInventoryUpdatedEvent(new List<int> { 0 },
 							new List<pItemStack> {
 								new pItemStack {
 									item = new pItem {
-										type = itemStackSize > 0 ? moveInventoryItem.item_type : 0,
+										type = itemStackSize > 0 ? furnaceTileEntity[0].Item.Id : 0,
 										metadata = itemStackSize > 0
 											? furnaceTileEntity[0].ItemDamage
 											: 0
 									},
 									size = itemStackSize > 0 ? itemStackSize : 0
 								}
-							}, false);
+							}, true);
 						List<pItemStack> pItemStacks = new List<pItemStack>();
 						for (int i = 0; i < 3; i++) {
 							pItemStacks.Add(furnaceTileEntity[i] != null
@@ -972,7 +972,7 @@ namespace Planet.Service.Tutorial {
 		}
 	}
 
-	public interface ILocalServer {
+	public interface ILocalServer : Uniject.Interface.IReleasable {
 		int TaskToRestart { get; set; }
 
 		event Action Respawn;

@@ -250,6 +250,7 @@ namespace Planet.View.OwnedRooms
 			_accessDropDown.Update(itemName, _accessDropDownItems[itemName]);
 			if (_currentRoom.join_privilege == pMapPrivilege.secret)
 			{
+				_currentRoom.edit_privilege = _currentRoom.join_privilege;
 				_modifyDropDown.Update(itemName, _accessDropDownItems[itemName]);
 				_modifyDropDown.Active = false;
 			}

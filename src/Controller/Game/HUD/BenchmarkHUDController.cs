@@ -5,7 +5,6 @@ namespace Planet.Controller.Game.HUD {
 	using Planet.Controller.Game.DebugPanel;
 	using Planet.Controller.Game.GameMenu;
 	using Planet.Controller.Game.HUD.ChatMessagesWindow;
-	using Planet.Controller.Game.HUD.Info;
 	using Planet.Controller.Game.HUD.MicsStats;
 	using Planet.Controller.Game.HUD.Notifications;
 	using Planet.Controller.Game.HUD.PositionInfo;
@@ -17,33 +16,19 @@ namespace Planet.Controller.Game.HUD {
 	using Planet.Controller.Game.HUD.SystemMessagesWindow;
 	using Planet.Controller.Game.HUD.TopButtons;
 	using Planet.Controller.Game.Toolbox;
-	using Planet.Controller.Game.UIRootInheritor;
 	using Planet.Controller.Shared.TopNotification;
 	using Planet.Controller.Store;
-	using Planet.Model.Common.DateTimeWrapper;
-	using Planet.Model.Controller.Timers.ReactingTimer;
-	using Planet.Model.Game;
-	using Planet.Model.Game.Common;
-	using Planet.Model.Mobile;
-	using Planet.Model.Mobile.Timer;
 	using Planet.Model.Options;
-	using Planet.Model.PushNotifications;
-	using Planet.Model.PushNotifications.Scheduler;
 	using Planet.Service.EntityPool;
 	using Planet.Service.Friendship;
 	using Planet.Service.MediaShare;
 	using Planet.Service.ModalWindowsService;
-	using Planet.Service.Recommendations;
 	using Planet.Service.UserInput;
 	using Planet.Tools.NGUIExtensions;
 	using Planet.View;
 	using Planet.View.Game.HUD.Controls;
 	using Planet.View.UIRootInheritor;
-	using Planet.Tools.Unity;
-	using Planet.Model.DebugPanel;
-	using Planet.Controller.Game.World;
 
-	using WRLD_DTO.Entities;
 	using Planet.Enums;
 
 	class BenchmarkHUDController : SurvivalHUDController {

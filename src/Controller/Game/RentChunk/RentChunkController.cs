@@ -235,10 +235,11 @@ namespace Planet.Controller.Game.RentChunk
             SLogger.Log(SLogger.LogComponents.GUI, () => "Minimap TeleportToChunk clicked: " + chunkPosition);
 
             _windowsService.DialogWindowController.ShowTeleportToChunkDialog(chunkPosition);
-            // This lambda is never unsubscribed, so it stays on the shared dialog controller after
-            // it runs.
-            _windowsService.DialogWindowController.Closed += (buttonType) =>
+            // The handler unsubscribes itself, so a later dialog does not report this chunk again.
+            Action<WindowButtonType> teleportDialogOnClosed = null;
+            teleportDialogOnClosed = (buttonType) =>
             {
+                _windowsService.DialogWindowController.Closed -= teleportDialogOnClosed;
                 if (buttonType != WindowButtonType.Positive)
                 {
                     return;
@@ -249,6 +250,7 @@ namespace Planet.Controller.Game.RentChunk
                 base.Close(false);
                 OnClosed(RentChunkWindowActionType.TeleportToChunk, chunkPosition);
             };
+            _windowsService.DialogWindowController.Closed += teleportDialogOnClosed;
         }
 
         private void ViewOnUnavailableChunkClicked(ChunkRentStatus chunkRentStatus)

@@ -1,8 +1,4 @@
-using Planet.Model;
-using Planet.Model.Consts;
 using Planet.Service.Audio;
-using Planet.Service.Connection;
-using Planet.Service.Permission;
 using Planet.View.Factory;
 using Planet.View.Game.HUD.TopButtons;
 using Planet.View.Shared.DropDown.DropDownItem;

@@ -1,4 +1,3 @@
-using Planet.Service.UI;
 using Planet.View.Factory;
 using Planet.View.Game.HUD.TopButtons;
 using Planet.View.Shared.DropDown.DropDownItem;

@@ -1,0 +1,6 @@
+namespace Planet.Controller.Account
+{
+    public interface IAccountController
+    {
+    }
+}

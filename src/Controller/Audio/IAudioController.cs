@@ -1,0 +1,6 @@
+namespace Planet.Controller.Audio
+{
+    public interface IAudioController
+    {
+    }
+}

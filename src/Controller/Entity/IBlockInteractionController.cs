@@ -1,0 +1,6 @@
+namespace Planet.Controller.Entity
+{
+    public interface IBlockInteractionController
+    {
+    }
+}

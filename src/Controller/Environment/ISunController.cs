@@ -1,0 +1,6 @@
+namespace Planet.Controller.Environment
+{
+    public interface ISunController
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.Controller.Game.GameMenu
+{
+    public interface ITutorialGameMenuController : IGameMenuController
+    {
+    }
+}

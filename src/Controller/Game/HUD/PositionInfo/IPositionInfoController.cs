@@ -1,0 +1,6 @@
+namespace Planet.Controller.Game.HUD.PositionInfo
+{
+    public interface IPositionInfoController
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.Controller.Game.HUD.Stats.HungerStats
+{
+    public interface IHungerStatsController : IViewController
+    {
+    }
+}

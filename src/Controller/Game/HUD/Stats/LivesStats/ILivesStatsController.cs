@@ -1,0 +1,6 @@
+namespace Planet.Controller.Game.HUD.Stats.LivesStats
+{
+    public interface ILivesStatsController
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.Controller
+{
+    public interface IMainMenuController
+    {
+    }
+}

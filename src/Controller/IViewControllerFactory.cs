@@ -1,0 +1,7 @@
+namespace Planet.Controller
+{
+    public interface IViewControllerFactory
+    {
+        T Get<T>() where T : IViewController;
+    }
+}

@@ -1,0 +1,10 @@
+namespace Planet.Controller.MultipleInputWindow
+{
+    public class MultipleInputWindowController
+    {
+        public enum Errors
+        {
+            Ok
+        }
+    }
+}

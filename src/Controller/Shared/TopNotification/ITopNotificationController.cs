@@ -1,0 +1,6 @@
+namespace Planet.Controller.Shared.TopNotification
+{
+    public interface ITopNotificationController
+    {
+    }
+}

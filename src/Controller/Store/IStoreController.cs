@@ -1,0 +1,6 @@
+namespace Planet.Controller.Store
+{
+    public interface IStoreController
+    {
+    }
+}

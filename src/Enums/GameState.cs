@@ -1,0 +1,8 @@
+namespace Planet.Enums
+{
+    public enum GameState
+    {
+        MainMenu,
+        OnMap
+    }
+}

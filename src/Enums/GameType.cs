@@ -1,0 +1,12 @@
+namespace Planet.Enums
+{
+    public enum GameType
+    {
+        Survival,
+        Creative,
+        SingleplayerSurvival,
+        SingleplayerCreative,
+        Tutorial,
+        OwnedRooms
+    }
+}

@@ -1,0 +1,7 @@
+namespace Planet.Enums
+{
+    public enum TeleportChunkLoadState
+    {
+        AllChunkLoaded
+    }
+}

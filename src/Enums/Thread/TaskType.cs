@@ -1,0 +1,9 @@
+namespace Planet.Enums.Thread
+{
+    public enum TaskType
+    {
+        Default,
+        ChunkData,
+        Benchmark
+    }
+}

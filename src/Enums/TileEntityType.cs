@@ -1,0 +1,8 @@
+namespace Planet.Enums
+{
+    public enum TileEntityType
+    {
+        Chest,
+        Furnace
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.Enums.View.GameConfiguration
+{
+    public enum GameConfigurationType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.Model.Atlas
+{
+    public interface IAtlas
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.Model.Entity
+{
+	public interface IMobEntity
+	{
+	}
+}

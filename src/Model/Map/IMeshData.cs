@@ -1,0 +1,6 @@
+namespace Planet.Model.Map
+{
+    public interface IMeshData
+    {
+    }
+}

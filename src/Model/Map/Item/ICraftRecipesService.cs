@@ -1,0 +1,9 @@
+namespace Planet.Model.Map.Item
+{
+    using Planet.Model.Craft;
+
+    public interface ICraftRecipesService
+    {
+        IRecipe GetRecipeById(int recipeId);
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.Model.StatusEffects
+{
+    public class StatusEffect
+    {
+    }
+}

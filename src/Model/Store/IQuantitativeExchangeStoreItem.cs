@@ -1,0 +1,6 @@
+namespace Planet.Model.Store
+{
+    public interface IQuantitativeExchangeStoreItem
+    {
+    }
+}

@@ -1,0 +1,16 @@
+namespace Planet.Model.View.Friendship
+{
+    using Enums;
+
+    /// <summary>
+    /// A user known to the friendship service, with the player's friendship with them.
+    /// </summary>
+    public class UserInfo
+    {
+        public long Id { get; set; }
+
+        public string Name { get; set; }
+
+        public FriendshipStatus Status { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.Service.Map
+{
+    public interface ICoordinatesOffsetService
+    {
+    }
+}

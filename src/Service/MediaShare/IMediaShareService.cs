@@ -1,0 +1,6 @@
+namespace Planet.Service.MediaShare
+{
+    public interface IMediaShareService
+    {
+    }
+}

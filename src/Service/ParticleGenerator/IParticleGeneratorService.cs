@@ -1,0 +1,6 @@
+namespace Planet.Service.ParticleGenerator
+{
+    public interface IParticleGeneratorService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.Service.Survival
+{
+    public interface IFlowingService
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Planet.Model.Options;
+
+namespace Planet.Service.Tools
+{
+    public interface IToolsService
+    {
+        ISetupProtocolSettings SetupProtocolSettings { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Planet.Service.Tutorial {
+	/// <summary>
+	/// The tutorial's goals.
+	/// </summary>
+	public interface ITutorialService {
+	}
+}

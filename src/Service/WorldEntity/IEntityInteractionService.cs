@@ -1,0 +1,6 @@
+namespace Planet.Service.WorldEntity
+{
+    public interface IEntityInteractionService
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Planet.View.Entity
+{
+	/// <summary>
+	/// A handler of six arguments, for events that carry more values than the usual actions.
+	/// </summary>
+	public delegate void Action<T1, T2, T3, T4, T5, T6>(T1 arg1, T2 arg2, T3 arg3, T4 arg4, T5 arg5, T6 arg6);
+}

@@ -1,0 +1,6 @@
+namespace Planet.View.Entity
+{
+	public interface IMapEntityView
+	{
+	}
+}

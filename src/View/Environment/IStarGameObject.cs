@@ -1,0 +1,6 @@
+namespace Planet.View.Environment
+{
+    public interface IStarGameObject
+    {
+    }
+}

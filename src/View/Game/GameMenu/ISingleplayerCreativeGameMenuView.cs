@@ -1,0 +1,6 @@
+namespace Planet.View.Game.GameMenu
+{
+    public interface ISingleplayerCreativeGameMenuView : IGameMenuView
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.View.Game.HUD.Controls
+{
+    public interface IControlsView
+    {
+    }
+}

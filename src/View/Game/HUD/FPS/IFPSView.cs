@@ -1,0 +1,9 @@
+namespace Planet.View.Game.HUD.FPS
+{
+    public interface IFPSView : IView
+    {
+        UISprite Widget { get; }
+
+        void SetFps(int fps);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Planet.View.Game.HUD.MediaShare
+{
+    public interface IMediaShareView : IView
+    {
+        UIWidget Widget { get; }
+    }
+}

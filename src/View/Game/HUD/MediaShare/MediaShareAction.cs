@@ -1,0 +1,6 @@
+namespace Planet.View.Game.HUD.MediaShare
+{
+    public enum MediaShareAction
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Planet.View.Game.HUD.Stats.HungerStats
+{
+    public interface IHungerStatsView : IView
+    {
+        void SetFoodPoints(int foodPoints);
+    }
+}

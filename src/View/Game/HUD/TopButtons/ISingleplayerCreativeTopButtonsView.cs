@@ -1,0 +1,6 @@
+namespace Planet.View.Game.HUD.TopButtons
+{
+    public interface ISingleplayerCreativeTopButtonsView : ICreativeTopButtonsView
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.View.Game.Survival
+{
+    public interface IPumpkinBlurView : IView
+    {
+    }
+}

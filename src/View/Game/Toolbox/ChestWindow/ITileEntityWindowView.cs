@@ -1,0 +1,6 @@
+namespace Planet.View.Game.Toolbox.ChestWindow
+{
+    public interface ITileEntityWindowView
+    {
+    }
+}

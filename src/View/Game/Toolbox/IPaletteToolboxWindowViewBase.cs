@@ -1,0 +1,6 @@
+namespace Planet.View.Game.Toolbox
+{
+    public interface IPaletteToolboxWindowViewBase
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Planet.View
+{
+    public interface IGenericFactory<out T>
+    {
+        T Create();
+    }
+}

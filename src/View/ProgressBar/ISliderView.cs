@@ -1,0 +1,6 @@
+namespace Planet.View.ProgressBar
+{
+	public interface ISliderView
+	{
+	}
+}

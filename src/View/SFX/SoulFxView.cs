@@ -1,0 +1,6 @@
+namespace Planet.View.SFX
+{
+	public class SoulFxView
+	{
+	}
+}

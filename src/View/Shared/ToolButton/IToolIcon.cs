@@ -1,0 +1,6 @@
+namespace Planet.View.Shared.ToolButton
+{
+	public interface IToolIcon
+	{
+	}
+}

@@ -1,0 +1,16 @@
+namespace protocol
+{
+    using ProtoBuf;
+
+    [ProtoContract]
+    public class pDeleteRoomAction : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long room_id { get; set; }
+    }
+}

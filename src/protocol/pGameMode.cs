@@ -1,0 +1,11 @@
+namespace protocol
+{
+    using ProtoBuf;
+
+    [ProtoContract]
+    public enum pGameMode
+    {
+        SURVIVAL = 0,
+        CREATIVE = 1,
+    }
+}

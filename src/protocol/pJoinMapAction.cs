@@ -1,0 +1,13 @@
+namespace protocol
+{
+    using ProtoBuf;
+
+    [ProtoContract]
+    public class pJoinMapAction : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+}

@@ -1,0 +1,16 @@
+namespace protocol
+{
+    using ProtoBuf;
+
+    [ProtoContract]
+    public class pListRoomsAction : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public pRoomListType type { get; set; }
+    }
+}

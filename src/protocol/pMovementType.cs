@@ -1,0 +1,9 @@
+namespace protocol
+{
+    using ProtoBuf;
+
+    [ProtoContract]
+    public enum pMovementType
+    {
+    }
+}

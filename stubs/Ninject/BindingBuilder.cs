@@ -1,0 +1,46 @@
+// Stand-in for Ninject's binding builder: fills a Binding through the fluent syntax.
+using System;
+
+namespace Ninject
+{
+    public class BindingBuilder<T> : IBindingToSyntax<T>, IBindingInSyntax<T>
+    {
+        private readonly Binding _binding;
+        private readonly Type _self;
+
+        public BindingBuilder(Binding binding, Type self)
+        {
+            _binding = binding;
+            _self = self;
+        }
+
+        public IBindingInSyntax<T> To<TImplementation>() where TImplementation : T
+        {
+            return To(typeof(TImplementation));
+        }
+
+        public IBindingInSyntax<T> To(Type implementation)
+        {
+            _binding.Implementation = implementation;
+            return this;
+        }
+
+        public IBindingInSyntax<T> ToSelf()
+        {
+            return To(_self);
+        }
+
+        public IBindingInSyntax<T> ToConstant(T value)
+        {
+            _binding.HasConstant = true;
+            _binding.Constant = value;
+            return this;
+        }
+
+        public IBindingInSyntax<T> InSingletonScope()
+        {
+            _binding.Singleton = true;
+            return this;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for Unity's Material: a named material asset; nothing is rendered.
+namespace UnityEngine
+{
+    public class Material : Object
+    {
+    }
+}
