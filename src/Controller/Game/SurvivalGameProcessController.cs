@@ -45,6 +45,7 @@ namespace Planet.Controller.Game
     {
         private readonly ISurvivalHUDController _hudController;
         private readonly IMap _map;
+        private readonly IProcessEventService _processEventService;
         private readonly IWindowsService _windowsService;
 
         public SurvivalGameProcessController(IProcessEventService processEventService,
@@ -102,7 +103,10 @@ namespace Planet.Controller.Game
             _hudController = hudController;
             _windowsService = windowsService;
             _map = map;
+            _processEventService = processEventService;
 
+            _processEventService.JoinMapSucceeded += ProcessEventServiceOnJoinMapSucceeded;
+            _processEventService.MapLeft += ProcessEventServiceOnMapLeft;
             MapController.InitialBuildChunksCompleted += MapControllerOnInitialBuildChunksCompleted;
             PlayerController.TransformChanged += PlayerControllerOnTransformChanged;
             _hudController.QuitMenuItemPressed += HudControllerOnQuitMenuItemPressed;
@@ -138,6 +142,8 @@ namespace Planet.Controller.Game
 
         public virtual IList<IReleasable> Release()
         {
+            _processEventService.JoinMapSucceeded -= ProcessEventServiceOnJoinMapSucceeded;
+            _processEventService.MapLeft -= ProcessEventServiceOnMapLeft;
             MapController.InitialBuildChunksCompleted -= MapControllerOnInitialBuildChunksCompleted;
             PlayerController.TransformChanged -= PlayerControllerOnTransformChanged;
             _hudController.QuitMenuItemPressed -= HudControllerOnQuitMenuItemPressed;
@@ -182,6 +188,16 @@ namespace Planet.Controller.Game
                 ProcessActionService.LeaveMapAction();
             }
             _hudController.Close();
+        }
+
+        private void ProcessEventServiceOnJoinMapSucceeded(protocol.pPlayerInfo playerInfo)
+        {
+            ProcessActionService.SetGameState(GameState.OnMap);
+        }
+
+        private void ProcessEventServiceOnMapLeft()
+        {
+            ProcessActionService.SetGameState(GameState.MainMenu);
         }
 
         private void HudControllerOnQuitMenuItemPressed()
