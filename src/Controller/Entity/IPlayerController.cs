@@ -40,7 +40,8 @@ namespace Planet.Controller.Entity
         void Initialize(bool active);
 
         /// <summary>
-        /// Holds the movement input (x sideways, y forward, along the facing) until Stop.
+        /// Gives the movement input of this frame (x sideways, y forward, along the facing); Stop
+        /// drops it.
         /// </summary>
         void Move(Vector2 direction);
 

@@ -116,7 +116,8 @@ namespace Planet.Controller.Entity
         }
 
         /// <summary>
-        /// Steps the player along the held input, turned to where it faces, at walking speed.
+        /// Steps the player along the input given since the last frame, turned to where it faces,
+        /// at walking speed; the input is used up, so moving on takes a Move each frame.
         /// </summary>
         private void UnityEventServiceOnUpdate()
         {
@@ -126,6 +127,7 @@ namespace Planet.Controller.Entity
             }
             Vector3i block = Position3I;
             Position += Rotation * new Vector3(_direction.x, 0, _direction.y) * (WalkSpeed * Time.deltaTime);
+            _direction = Vector2.zero;
             OnTransformChanged(Position3I != block);
         }
 

@@ -24,15 +24,25 @@ namespace Planet.Service.Benchmark.Commands
             // Recording stops before reading the average so frames spent on the message window are
             // not counted.
             _averageFps.StopRecord();
-            _windowsService.MessageWindowController.Closed += Done;
+            _windowsService.MessageWindowController.Closed += MessageWindowControllerOnClosed;
             _windowsService.MessageWindowController.ShowBenchmarkMessage(_range, _averageFps.GetAverageFPS());
+        }
+
+        /// <summary>
+        /// The window is shared, so the handler is removed on its first close; a later result's
+        /// close must not finish this command again.
+        /// </summary>
+        private void MessageWindowControllerOnClosed()
+        {
+            _windowsService.MessageWindowController.Closed -= MessageWindowControllerOnClosed;
+            Done();
         }
 
         public override void UnExecute()
         {
             // Unsubscribes first so hiding the window does not fire Done for a command being
             // undone.
-            _windowsService.MessageWindowController.Closed -= Done;
+            _windowsService.MessageWindowController.Closed -= MessageWindowControllerOnClosed;
             _windowsService.MessageWindowController.Hide();
         }
     }
