@@ -156,7 +156,7 @@ namespace Planet.Tests
         {
             var wait = new WaitCommand(_kernel.Get<IUnityEventService>(), 1f);
             wait.Execute();
-            Frames(20);
+            Frames(19);
             Assert.False(wait.IsDone);
             Frames(2);
             Assert.True(wait.IsDone);

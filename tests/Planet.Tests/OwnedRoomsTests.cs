@@ -170,6 +170,7 @@ namespace Planet.Tests
 
         private void Frame()
         {
+            Time.Advance(0.02f);
             ((UnityEventService)_kernel.Get<IUnityEventService>()).OnUpdate();
         }
 
