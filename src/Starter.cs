@@ -404,43 +404,14 @@ namespace Planet
         }
 
         /// <summary>
-        /// Opens the game session on the local server and joins the map through the action service.
-        /// A death of the player opens the die window with the death text and the chunk; its
-        /// Respawn button asks the server to respawn, its other button leaves the map.
+        /// Opens the game session on the local server, which joins the map through the action
+        /// service; the session shows the die window on a death of the player.
         /// </summary>
         public static ILocalServer OpenTutorial(IKernel kernel)
         {
             ILocalServer localServer = kernel.Get<ILocalServer>();
-            IProcessActionService actions = kernel.Get<IProcessActionService>();
-            IProcessEventService events = kernel.Get<IProcessEventService>();
-            IPlayerController player = kernel.Get<IPlayerController>();
-            IDieWindowController dieWindow = kernel.Get<IDieWindowController>();
-            IDamageSourceLibrary damageSources = kernel.Get<IDamageSourceLibrary>();
-            events.JoinMapSucceeded += playerInfo => actions.SetGameState(GameState.OnMap);
-            events.MapLeft += () =>
-            {
-                actions.SetGameState(GameState.MainMenu);
-                Report("Map left");
-            };
-            events.EntityDamaged += (entityId, isDead, damageType) =>
-            {
-                if (isDead && entityId == player.Id)
-                {
-                    dieWindow.Show(damageSources[damageType].DeathMessage, Chunk.ToChunkPosition(player.Position3I));
-                }
-            };
-            dieWindow.Closed += buttonType =>
-            {
-                if (buttonType == WindowButtonType.Positive)
-                {
-                    actions.RespawnAction();
-                }
-                else
-                {
-                    actions.LeaveMapAction();
-                }
-            };
-            actions.JoinMapAction();
+            kernel.Get<IProcessEventService>().MapLeft += () => Report("Map left");
+            kernel.Get<SurvivalGameProcessController>().Start();
             return localServer;
         }
 

@@ -12,6 +12,7 @@ namespace Planet.Controller.Game
     using Controller.ProgressBar;
     using Controller.Shared.Spinner;
     using Enums;
+    using Enums.View;
     using Model.Atlas;
     using Model.DamageSource;
     using Model.Entity.TileEntity;
@@ -43,10 +44,13 @@ namespace Planet.Controller.Game
     /// </summary>
     public class SurvivalGameProcessController : IReleasable
     {
+        private readonly IDamageSourceLibrary _damageSourceLibrary;
         private readonly ISurvivalHUDController _hudController;
         private readonly IMap _map;
         private readonly IProcessEventService _processEventService;
+        private readonly IViewControllerFactory _viewControllerFactory;
         private readonly IWindowsService _windowsService;
+        private IDieWindowController _dieWindowController;
 
         public SurvivalGameProcessController(IProcessEventService processEventService,
             IProcessActionService processActionService,
@@ -104,9 +108,12 @@ namespace Planet.Controller.Game
             _windowsService = windowsService;
             _map = map;
             _processEventService = processEventService;
+            _damageSourceLibrary = damageSourceLibrary;
+            _viewControllerFactory = viewControllerFactory;
 
             _processEventService.JoinMapSucceeded += ProcessEventServiceOnJoinMapSucceeded;
             _processEventService.MapLeft += ProcessEventServiceOnMapLeft;
+            _processEventService.EntityDamaged += ProcessEventServiceOnEntityDamaged;
             MapController.InitialBuildChunksCompleted += MapControllerOnInitialBuildChunksCompleted;
             PlayerController.TransformChanged += PlayerControllerOnTransformChanged;
             _hudController.QuitMenuItemPressed += HudControllerOnQuitMenuItemPressed;
@@ -144,6 +151,7 @@ namespace Planet.Controller.Game
         {
             _processEventService.JoinMapSucceeded -= ProcessEventServiceOnJoinMapSucceeded;
             _processEventService.MapLeft -= ProcessEventServiceOnMapLeft;
+            _processEventService.EntityDamaged -= ProcessEventServiceOnEntityDamaged;
             MapController.InitialBuildChunksCompleted -= MapControllerOnInitialBuildChunksCompleted;
             PlayerController.TransformChanged -= PlayerControllerOnTransformChanged;
             _hudController.QuitMenuItemPressed -= HudControllerOnQuitMenuItemPressed;
@@ -198,6 +206,39 @@ namespace Planet.Controller.Game
         private void ProcessEventServiceOnMapLeft()
         {
             ProcessActionService.SetGameState(GameState.MainMenu);
+        }
+
+        /// <summary>
+        /// A death of the player opens the die window with the death text and the chunk.
+        /// </summary>
+        private void ProcessEventServiceOnEntityDamaged(long entityId, bool isDead, protocol.pDamageType damageType)
+        {
+            if (!isDead || entityId != PlayerController.Id)
+            {
+                return;
+            }
+            if (_dieWindowController == null)
+            {
+                _dieWindowController = _viewControllerFactory.Get<IDieWindowController>();
+                _dieWindowController.Closed += DieWindowControllerOnClosed;
+            }
+            _dieWindowController.Show(_damageSourceLibrary[damageType].DeathMessage,
+                Chunk.ToChunkPosition(PlayerController.Position3I));
+        }
+
+        /// <summary>
+        /// Respawn asks the server to respawn the player; the other button leaves the map.
+        /// </summary>
+        private void DieWindowControllerOnClosed(WindowButtonType buttonType)
+        {
+            if (buttonType == WindowButtonType.Positive)
+            {
+                ProcessActionService.RespawnAction();
+            }
+            else
+            {
+                QuitGame(true);
+            }
         }
 
         private void HudControllerOnQuitMenuItemPressed()
