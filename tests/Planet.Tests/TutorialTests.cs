@@ -89,6 +89,27 @@ namespace Planet.Tests
         }
 
         [Fact]
+        public void APickedUpMilkBucketTakesASlotOfItsOwnWhileFoodStacks()
+        {
+            var pool = ((ISurvivalEntityPoolService)_kernel.Get<IEntityPoolService>()).DroppableItemsPool;
+            _inventory[0] = _items.CreateItemStack(335);
+            _inventory[1] = _items.CreateItemStack(297);
+            _inventory[5] = _items.CreateItemStack(335);
+            _inventory[6] = _items.CreateItemStack(297);
+
+            foreach (int slot in new[] { 5, 6 })
+            {
+                Send(pMessage.Type.DROP_ITEM_ACTION, m => m.drop_item_action = new pDropItemAction { slot = slot, count = 1 });
+                long dropped = pool.Single().Key;
+                Send(pMessage.Type.PICK_ITEM_ACTION, m => m.pick_item_action = new pPickItemAction { entity_id = dropped });
+            }
+
+            Assert.Equal("1xmilk_bucket:0", _inventory[0].ToString());
+            Assert.Equal("2xbread:0", _inventory[1].ToString());
+            Assert.Equal("1xmilk_bucket:0", _inventory[2].ToString());
+        }
+
+        [Fact]
         public void StacksMoveIntoTheChestAndBack()
         {
             _inventory[0] = _items.CreateItemStack(5, 10);
