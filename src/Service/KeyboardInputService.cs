@@ -11,7 +11,6 @@ namespace Planet.Service
     public class KeyboardInputService : IKeyboardInputService
     {
         private bool _enabled = true;
-        private bool _isNewBlockSelected;
 
         public KeyboardInputService(IUnityEventService unityEventService)
         {
@@ -34,7 +33,6 @@ namespace Planet.Service
 
         public void SetIsNewBlockSelected(bool isNewBlock)
         {
-            _isNewBlockSelected = isNewBlock;
         }
 
         private void Update()

@@ -13,10 +13,6 @@ namespace Planet.View
     {
         private List<OriginalAnchor> _originalAnchors;
 
-        protected OffsettableView(TestableGameObject obj) : base(obj)
-        {
-        }
-
         protected OffsettableView(TestableGameObject obj, ILocalizationService localizationService) : base(obj, localizationService)
         {
         }

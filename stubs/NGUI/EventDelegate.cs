@@ -12,8 +12,6 @@ public class EventDelegate
         _callback = callback;
     }
 
-    public bool oneShot;
-
     public void Execute()
     {
         if (_callback != null)
@@ -36,32 +34,6 @@ public class EventDelegate
         return added;
     }
 
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
-    {
-        var added = Add(list, callback);
-        added.oneShot = oneShot;
-        return added;
-    }
-
-    public static void Set(List<EventDelegate> list, Callback callback)
-    {
-        list.Clear();
-        Add(list, callback);
-    }
-
-    public static bool Remove(List<EventDelegate> list, Callback callback)
-    {
-        for (var i = 0; i < list.Count; i++)
-        {
-            if (list[i]._callback == callback)
-            {
-                list.RemoveAt(i);
-                return true;
-            }
-        }
-        return false;
-    }
-
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null)
@@ -71,10 +43,6 @@ public class EventDelegate
         // A copy, so a callback may add to or remove from the list while it runs.
         foreach (var eventDelegate in list.ToArray())
         {
-            if (eventDelegate.oneShot)
-            {
-                list.Remove(eventDelegate);
-            }
             eventDelegate.Execute();
         }
     }

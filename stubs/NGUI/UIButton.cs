@@ -1,15 +1,9 @@
-// Stand-in for NGUI's UIButton: runs its onClick delegates when clicked while enabled; its looks are plain fields.
-using System.Collections.Generic;
+// Stand-in for NGUI's UIButton: enabled or not (with its collider); its looks are plain fields.
 using UnityEngine;
 
 public class UIButton : MonoBehaviour
 {
-    public static UIButton current;
-
-    public GameObject tweenTarget;
     public Color defaultColor = Color.white;
-    public string normalSprite;
-    public List<EventDelegate> onClick = new List<EventDelegate>();
 
     private bool _isEnabled = true;
 
@@ -29,23 +23,6 @@ public class UIButton : MonoBehaviour
             {
                 hit.enabled = value;
             }
-        }
-    }
-
-    private void OnClick()
-    {
-        if (current != null || !isEnabled)
-        {
-            return;
-        }
-        current = this;
-        try
-        {
-            EventDelegate.Execute(onClick);
-        }
-        finally
-        {
-            current = null;
         }
     }
 }

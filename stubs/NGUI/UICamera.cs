@@ -16,7 +16,7 @@ public static class UICamera
         Send(go, "OnPress", pressed);
     }
 
-    /// <summary>Stand-in extra: text typed into the object's input and submitted, as with Enter.</summary>
+    /// <summary>Stand-in extra: text typed into the object's input.</summary>
     public static void Type(GameObject go, string text)
     {
         if (!Touchable(go))
@@ -28,10 +28,7 @@ public static class UICamera
         {
             return;
         }
-        input.isSelected = true;
         input.value = text;
-        input.Submit();
-        input.isSelected = false;
     }
 
     /// <summary>A touch reaches an active object unless its collider is switched off.</summary>

@@ -59,14 +59,8 @@ public class UICenterOnChild : MonoBehaviour
         scrollView.centerOnChild = this;
         var panel = scrollView.panel;
         var offset = PositionIn(target, panel.cachedTransform) - PanelCentre(panel);
-        if (scrollView.movement == UIScrollView.Movement.Horizontal)
-        {
-            offset.y = 0f;
-        }
-        else if (scrollView.movement == UIScrollView.Movement.Vertical)
-        {
-            offset.x = 0f;
-        }
+        // A scroll view moves horizontally, as NGUI's does by default.
+        offset.y = 0f;
         offset.z = 0f;
         scrollView.MoveRelative(-offset);
         _centeredObject = target.gameObject;

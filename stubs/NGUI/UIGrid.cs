@@ -10,18 +10,10 @@ public class UIGrid : MonoBehaviour
         Vertical
     }
 
-    public enum Sorting
-    {
-        None,
-        Alphabetic
-    }
-
     public Arrangement arrangement = Arrangement.Horizontal;
-    public Sorting sorting = Sorting.None;
     public int maxPerLine;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
-    public bool repositionNow;
 
     public List<Transform> GetChildList()
     {
@@ -34,16 +26,11 @@ public class UIGrid : MonoBehaviour
                 children.Add(child);
             }
         }
-        if (sorting == Sorting.Alphabetic)
-        {
-            children.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-        }
         return children;
     }
 
     public void Reposition()
     {
-        repositionNow = false;
         var children = GetChildList();
         for (var i = 0; i < children.Count; i++)
         {
@@ -53,15 +40,6 @@ public class UIGrid : MonoBehaviour
             var y = arrangement == Arrangement.Horizontal ? across : along;
             var depth = children[i].localPosition.z;
             children[i].localPosition = new Vector3(x * cellWidth, -y * cellHeight, depth);
-        }
-    }
-
-    /// <summary>Called by the host each frame.</summary>
-    private void Update()
-    {
-        if (repositionNow)
-        {
-            Reposition();
         }
     }
 }

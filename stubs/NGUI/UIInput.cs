@@ -4,13 +4,7 @@ using UnityEngine;
 
 public class UIInput : MonoBehaviour
 {
-    public static UIInput current;
-
-    public UILabel label;
-    public int characterLimit;
-    public bool isSelected;
     public List<EventDelegate> onChange = new List<EventDelegate>();
-    public List<EventDelegate> onSubmit = new List<EventDelegate>();
 
     private string _value = "";
 
@@ -20,39 +14,12 @@ public class UIInput : MonoBehaviour
         set
         {
             var text = value ?? "";
-            if (characterLimit > 0 && text.Length > characterLimit)
-            {
-                text = text.Substring(0, characterLimit);
-            }
             if (text == _value)
             {
                 return;
             }
             _value = text;
-            if (label != null)
-            {
-                label.text = text;
-            }
-            Fire(onChange);
-        }
-    }
-
-    public void Submit()
-    {
-        Fire(onSubmit);
-    }
-
-    private void Fire(List<EventDelegate> list)
-    {
-        var previous = current;
-        current = this;
-        try
-        {
-            EventDelegate.Execute(list);
-        }
-        finally
-        {
-            current = previous;
+            EventDelegate.Execute(onChange);
         }
     }
 }

@@ -7,18 +7,10 @@ public class UIPanel : UIRect
 
     public OnGeometryUpdated onGeometryUpdated;
 
-    public int depth;
     public Vector4 baseClipRegion = new Vector4(0f, 0f, 300f, 200f);
 
-    private float _alpha = 1f;
     private Vector2 _clipOffset;
     private bool _dirty = true;
-
-    public override float alpha
-    {
-        get { return _alpha; }
-        set { _alpha = value; }
-    }
 
     public Vector2 clipOffset
     {

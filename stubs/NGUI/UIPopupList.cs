@@ -1,33 +1,11 @@
-// Stand-in for NGUI's UIPopupList: a drop-down keeping its items and the chosen value.
-using System.Collections.Generic;
+// Stand-in for NGUI's UIPopupList: the game names only its Position, where a drop-down opens.
 using UnityEngine;
 
 public class UIPopupList : MonoBehaviour
 {
     public enum Position
     {
-        Auto,
         Above,
         Below
-    }
-
-    public Position position = Position.Auto;
-    public List<string> items = new List<string>();
-    public List<EventDelegate> onChange = new List<EventDelegate>();
-
-    private string _value;
-
-    public string value
-    {
-        get { return _value; }
-        set
-        {
-            if (value == _value)
-            {
-                return;
-            }
-            _value = value;
-            EventDelegate.Execute(onChange);
-        }
     }
 }

@@ -10,10 +10,6 @@ public abstract class UIRect : MonoBehaviour
         public int absolute;
         public UIRect rect;
 
-        public AnchorPoint()
-        {
-        }
-
         public AnchorPoint(float relative)
         {
             this.relative = relative;
@@ -31,8 +27,6 @@ public abstract class UIRect : MonoBehaviour
     public AnchorPoint rightAnchor = new AnchorPoint(1f);
     public AnchorPoint bottomAnchor = new AnchorPoint(0f);
     public AnchorPoint topAnchor = new AnchorPoint(1f);
-
-    public abstract float alpha { get; set; }
 
     public GameObject cachedGameObject
     {

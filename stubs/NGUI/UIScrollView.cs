@@ -3,21 +3,8 @@ using UnityEngine;
 
 public class UIScrollView : MonoBehaviour
 {
-    public enum Movement
-    {
-        Horizontal,
-        Vertical,
-        Unrestricted
-    }
-
-    public delegate void OnDragNotification();
-
-    public Movement movement = Movement.Horizontal;
     public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
     public UICenterOnChild centerOnChild;
-    public OnDragNotification onDragStarted;
-    public OnDragNotification onDragFinished;
-    public OnDragNotification onStoppedMoving;
 
     /// <summary>The panel on the same object, added when missing as Unity does for a required component.</summary>
     public UIPanel panel

@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UIWidget: a rectangle with colour, size, depth and pivot that keeps what is set on it.
+// Stand-in for NGUI's UIWidget: a rectangle with colour and size that keeps what is set on it.
 using UnityEngine;
 
 public class UIWidget : UIRect
@@ -7,13 +7,7 @@ public class UIWidget : UIRect
     {
         TopLeft,
         Top,
-        TopRight,
-        Left,
-        Center,
-        Right,
-        BottomLeft,
-        Bottom,
-        BottomRight
+        Center
     }
 
     public delegate void OnDimensionsChanged();
@@ -23,8 +17,6 @@ public class UIWidget : UIRect
     private Color _color = Color.white;
     private int _width = 100;
     private int _height = 100;
-    private int _depth;
-    private Pivot _pivot = Pivot.Center;
 
     public Color color
     {
@@ -34,12 +26,6 @@ public class UIWidget : UIRect
             _color = value;
             MarkAsChanged();
         }
-    }
-
-    public override float alpha
-    {
-        get { return _color.a; }
-        set { color = new Color(_color.r, _color.g, _color.b, value); }
     }
 
     public int width
@@ -52,26 +38,6 @@ public class UIWidget : UIRect
     {
         get { return _height; }
         set { SetDimensions(_width, value); }
-    }
-
-    public int depth
-    {
-        get { return _depth; }
-        set
-        {
-            _depth = value;
-            MarkAsChanged();
-        }
-    }
-
-    public Pivot pivot
-    {
-        get { return _pivot; }
-        set
-        {
-            _pivot = value;
-            MarkAsChanged();
-        }
     }
 
     /// <summary>The panel that draws this widget: the nearest one in its parents.</summary>

@@ -6,12 +6,10 @@ namespace Ninject
     public class BindingBuilder<T> : IBindingToSyntax<T>, IBindingInSyntax<T>
     {
         private readonly Binding _binding;
-        private readonly Type _self;
 
-        public BindingBuilder(Binding binding, Type self)
+        public BindingBuilder(Binding binding)
         {
             _binding = binding;
-            _self = self;
         }
 
         public IBindingInSyntax<T> To<TImplementation>() where TImplementation : T
@@ -23,11 +21,6 @@ namespace Ninject
         {
             _binding.Implementation = implementation;
             return this;
-        }
-
-        public IBindingInSyntax<T> ToSelf()
-        {
-            return To(_self);
         }
 
         public IBindingInSyntax<T> ToConstant(T value)

@@ -9,8 +9,6 @@ namespace Ninject
 
         IBindingInSyntax<T> To(Type implementation);
 
-        IBindingInSyntax<T> ToSelf();
-
         IBindingInSyntax<T> ToConstant(T value);
     }
 }

@@ -21,12 +21,12 @@ namespace Ninject
 
         public IBindingToSyntax<T> Bind<T>()
         {
-            return new BindingBuilder<T>(AddBinding(typeof(T)), typeof(T));
+            return new BindingBuilder<T>(AddBinding(typeof(T)));
         }
 
         public IBindingToSyntax<object> Bind(params Type[] services)
         {
-            return new BindingBuilder<object>(AddBinding(services), services[0]);
+            return new BindingBuilder<object>(AddBinding(services));
         }
 
         public T Get<T>(params object[] arguments)

@@ -11,15 +11,7 @@ namespace Uniject
 
         ITransform Parent { get; set; }
 
-        Vector3 Position { get; set; }
-
         Vector3 LocalPosition { get; set; }
-
-        Vector3 LocalScale { get; set; }
-
-        Quaternion Rotation { get; set; }
-
-        Vector3 Forward { get; }
 
         ITransform Find(string path);
     }

@@ -24,12 +24,6 @@ namespace Uniject
             get { return _transform; }
         }
 
-        public int layer
-        {
-            get { return _gameObject.layer; }
-            set { _gameObject.layer = value; }
-        }
-
         public bool activeSelf
         {
             get { return _gameObject.activeSelf; }

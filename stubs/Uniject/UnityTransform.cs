@@ -33,33 +33,10 @@ namespace Uniject.Impl
             set { _transform.parent = value == null ? null : value.Transform; }
         }
 
-        public Vector3 Position
-        {
-            get { return _transform.position; }
-            set { _transform.position = value; }
-        }
-
         public Vector3 LocalPosition
         {
             get { return _transform.localPosition; }
             set { _transform.localPosition = value; }
-        }
-
-        public Vector3 LocalScale
-        {
-            get { return _transform.localScale; }
-            set { _transform.localScale = value; }
-        }
-
-        public Quaternion Rotation
-        {
-            get { return _transform.rotation; }
-            set { _transform.rotation = value; }
-        }
-
-        public Vector3 Forward
-        {
-            get { return _transform.forward; }
         }
 
         public ITransform Find(string path)

@@ -1,4 +1,4 @@
-// Stand-in for Unity's GameObject: a named, layered, activatable node holding components, with the scene's roots kept in a list.
+// Stand-in for Unity's GameObject: a named, activatable node holding components, with the scene's roots kept in a list.
 using System;
 using System.Collections.Generic;
 
@@ -11,11 +11,6 @@ namespace UnityEngine
         private readonly List<Component> _components = new List<Component>();
         private readonly Transform _transform;
         private bool _activeSelf = true;
-        private int _layer;
-
-        public GameObject() : this("New Game Object")
-        {
-        }
 
         public GameObject(string name) : this(name, true)
         {
@@ -50,11 +45,6 @@ namespace UnityEngine
             get { return _transform; }
         }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public bool activeSelf
         {
             get { return _activeSelf; }
@@ -67,12 +57,6 @@ namespace UnityEngine
                 var parent = _transform.parent;
                 return _activeSelf && (parent == null || parent.gameObject.activeInHierarchy);
             }
-        }
-
-        public int layer
-        {
-            get { return _layer; }
-            set { _layer = value; }
         }
 
         public void SetActive(bool value)
@@ -127,42 +111,6 @@ namespace UnityEngine
                 }
             }
             return found.ToArray();
-        }
-
-        public T GetComponentInChildren<T>()
-        {
-            return GetComponentInChildren<T>(false);
-        }
-
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            var found = GetComponentsInChildren<T>(includeInactive);
-            return found.Length > 0 ? found[0] : default(T);
-        }
-
-        public T[] GetComponentsInChildren<T>()
-        {
-            return GetComponentsInChildren<T>(false);
-        }
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive)
-        {
-            var found = new List<T>();
-            CollectInChildren(found, includeInactive);
-            return found.ToArray();
-        }
-
-        private void CollectInChildren<T>(List<T> found, bool includeInactive)
-        {
-            if (!includeInactive && !_activeSelf)
-            {
-                return;
-            }
-            found.AddRange(GetComponents<T>());
-            foreach (Transform child in _transform)
-            {
-                child.gameObject.CollectInChildren(found, includeInactive);
-            }
         }
 
         /// <summary>Finds an active object by name, or by a "A/B" path from a scene root.</summary>
@@ -263,7 +211,6 @@ namespace UnityEngine
         {
             var copy = new GameObject(name, false);
             copy._activeSelf = _activeSelf;
-            copy._layer = _layer;
             copy._transform.CopyLocalFrom(_transform);
             if (parent != null)
             {

@@ -14,11 +14,6 @@ namespace UnityEngine
             set { _name = value; }
         }
 
-        internal bool IsDestroyed
-        {
-            get { return _destroyed; }
-        }
-
         internal virtual void MarkDestroyed()
         {
             _destroyed = true;
@@ -31,11 +26,6 @@ namespace UnityEngine
                 return;
             }
             obj.OnDestroyed();
-        }
-
-        public static void DestroyImmediate(Object obj)
-        {
-            Destroy(obj);
         }
 
         internal virtual void OnDestroyed()

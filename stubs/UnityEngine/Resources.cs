@@ -7,16 +7,11 @@ namespace UnityEngine
 {
     public static class Resources
     {
-        private static readonly string[] _textExtensions = { ".bytes", ".txt", ".json", ".xml", ".csv", ".html", ".htm", ".yaml", ".fnt" };
+        private static readonly string[] _textExtensions = { ".bytes", ".txt" };
 
         public static T Load<T>(string path) where T : Object
         {
             return (T)Load(path, typeof(T));
-        }
-
-        public static Object Load(string path)
-        {
-            return Load(path, typeof(Object));
         }
 
         /// <summary>A data file as a TextAsset (null when missing); a GameObject or component as a blank prefab; any other asset blank.</summary>

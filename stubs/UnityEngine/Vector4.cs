@@ -1,10 +1,7 @@
 // Stand-in for Unity's Vector4: four floats, as NGUI keeps panel clipping regions.
-using System;
-using System.Globalization;
-
 namespace UnityEngine
 {
-    public struct Vector4 : IEquatable<Vector4>
+    public struct Vector4
     {
         public float x;
         public float y;
@@ -17,36 +14,6 @@ namespace UnityEngine
             this.y = y;
             this.z = z;
             this.w = w;
-        }
-
-        public static bool operator ==(Vector4 a, Vector4 b)
-        {
-            return a.Equals(b);
-        }
-
-        public static bool operator !=(Vector4 a, Vector4 b)
-        {
-            return !a.Equals(b);
-        }
-
-        public bool Equals(Vector4 other)
-        {
-            return x.Equals(other.x) && y.Equals(other.y) && z.Equals(other.z) && w.Equals(other.w);
-        }
-
-        public override bool Equals(object other)
-        {
-            return other is Vector4 v && Equals(v);
-        }
-
-        public override int GetHashCode()
-        {
-            return HashCode.Combine(x, y, z, w);
-        }
-
-        public override string ToString()
-        {
-            return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w);
         }
     }
 }

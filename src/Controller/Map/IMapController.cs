@@ -8,7 +8,8 @@ namespace Planet.Controller.Map
     public interface IMapController
     {
         /// <summary>
-        /// Raised once, when every chunk within the look radius around the player is first ready.
+        /// Raised once a map session (Destroy ends it), when every chunk within the look radius
+        /// around the player is first ready.
         /// </summary>
         event Action InitialBuildChunksCompleted;
 
@@ -16,8 +17,6 @@ namespace Planet.Controller.Map
         /// Raised when every chunk that Rebuild asked for is ready.
         /// </summary>
         event Action<Planet.Enums.TeleportChunkLoadState> AllRequestedChunksLoaded;
-
-        int LookRadius { get; }
 
         void SetLookRadius(int lookRadius);
 

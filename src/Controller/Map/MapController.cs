@@ -62,12 +62,13 @@ namespace Planet.Controller.Map
         public void Destroy()
         {
             _requestedChunks = null;
+            _initialBuildCompleted = false;
             _map.Clear();
         }
 
         private void MapOnChunkLoaded(IChunk chunk)
         {
-            if (_requestedChunks != null && _requestedChunks.All(position => _map.GetChunk(position).IsReady))
+            if (_requestedChunks != null && _requestedChunks.All(position => _map.IsChunkPresent(position) && _map.GetChunk(position).IsReady))
             {
                 _requestedChunks = null;
                 var loaded = AllRequestedChunksLoaded;

@@ -2,12 +2,10 @@ namespace Planet.Controller.Network
 {
     using System;
     using Planet.Enums;
-    using UnityEngine;
 
     /// <summary>
     /// Stand-in for the client's connection to the game server, which this part of the game does
-    /// not hold: play here is offline, so there is no connection to open or close; it keeps the
-    /// time of the last user activity.
+    /// not hold: play here is offline, so there is no connection to open or close.
     /// </summary>
     public class ConnectionService : IConnectionService
     {
@@ -36,11 +34,6 @@ namespace Planet.Controller.Network
             get { return false; }
         }
 
-        /// <summary>
-        /// Game time of the last user activity.
-        /// </summary>
-        public float LastUserActivityTime { get; private set; }
-
         public void Stop(bool connectingToTheOtherServer = false)
         {
         }
@@ -63,7 +56,6 @@ namespace Planet.Controller.Network
 
         public void UserActivity()
         {
-            LastUserActivityTime = Time.time;
         }
     }
 }

@@ -5,11 +5,8 @@ namespace Planet.Model.Entity
 {
 	public abstract class Entity : IEntity
 	{
-		protected readonly IMap Map;
-
 		protected Entity(IMap map)
 		{
-			Map = map;
 		}
 
 		public Vector3 Position { get; set; }

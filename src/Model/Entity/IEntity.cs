@@ -8,7 +8,5 @@ namespace Planet.Model.Entity
 	public interface IEntity
 	{
 		Vector3 Position { get; set; }
-
-		void Fall(float fallBlockCount);
 	}
 }

@@ -75,7 +75,7 @@ namespace Planet.Service.Friendship
         {
             if (!_history.ContainsKey(userId))
                 _history.Add(userId, new List<ChatMessage>());
-            _history[userId].Add(new ChatMessage { IsOwn = true, IsRead = true, Message = message });
+            _history[userId].Add(new ChatMessage { IsRead = true });
             LastChattedUser = userId;
             var handler = Chatted;
             if (handler != null)

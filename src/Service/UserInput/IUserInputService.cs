@@ -9,8 +9,6 @@ namespace Planet.Service.UserInput
     {
         event Action EscapePressed;
 
-        bool IsEnabled { get; }
-
         void Disable();
     }
 }

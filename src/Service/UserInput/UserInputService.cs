@@ -3,23 +3,19 @@ using System;
 namespace Planet.Service.UserInput
 {
     /// <summary>
-    /// Passes on the keyboard's escape; Disable takes the player's own input away.
+    /// Passes on the keyboard's escape.
     /// </summary>
     public class UserInputService : IUserInputService
     {
         public UserInputService(IKeyboardInputService keyboardInputService)
         {
-            IsEnabled = true;
             keyboardInputService.EscapePressed += KeyboardInputServiceOnEscapePressed;
         }
 
         public event Action EscapePressed;
 
-        public bool IsEnabled { get; private set; }
-
         public void Disable()
         {
-            IsEnabled = false;
         }
 
         private void KeyboardInputServiceOnEscapePressed()

@@ -18,16 +18,6 @@ namespace Planet.Tools.Map
             Z = z;
         }
 
-        public static Vector2i operator +(Vector2i a, Vector2i b)
-        {
-            return new Vector2i(a.X + b.X, a.Z + b.Z);
-        }
-
-        public static Vector2i operator -(Vector2i a, Vector2i b)
-        {
-            return new Vector2i(a.X - b.X, a.Z - b.Z);
-        }
-
         public static bool operator ==(Vector2i a, Vector2i b)
         {
             return a.X == b.X && a.Z == b.Z;

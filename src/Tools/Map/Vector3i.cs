@@ -8,13 +8,6 @@ namespace Planet.Tools.Map
     public struct Vector3i : IEquatable<Vector3i>
     {
         public static readonly Vector3i Zero = new Vector3i(0, 0, 0);
-        public static readonly Vector3i Up = new Vector3i(0, 1, 0);
-        public static readonly Vector3i Down = new Vector3i(0, -1, 0);
-        public static readonly Vector3i Left = new Vector3i(-1, 0, 0);
-        public static readonly Vector3i Right = new Vector3i(1, 0, 0);
-        public static readonly Vector3i Forward = new Vector3i(0, 0, 1);
-        public static readonly Vector3i Back = new Vector3i(0, 0, -1);
-        public static readonly Vector3i[] HorizontalDirections = { Forward, Back, Left, Right };
 
         public int X;
         public int Y;
@@ -30,11 +23,6 @@ namespace Planet.Tools.Map
         public static Vector3i operator +(Vector3i a, Vector3i b)
         {
             return new Vector3i(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
-        }
-
-        public static Vector3i operator -(Vector3i a, Vector3i b)
-        {
-            return new Vector3i(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         }
 
         public static explicit operator UnityEngine.Vector3(Vector3i v)

@@ -1,8 +1,8 @@
 namespace Planet.Tools.NGUIExtensions
 {
     /// <summary>
-    /// Where a widget is anchored: a target widget, the offsets of its left, right, bottom and top
-    /// sides, and which of those sides follow the target.
+    /// Where a widget is anchored: a target widget and the offsets of its left, right, bottom and top
+    /// sides.
     /// </summary>
     public class AnchorAdvanced
     {
@@ -10,13 +10,10 @@ namespace Planet.Tools.NGUIExtensions
         {
             Target = target;
             Offsets = offsets;
-            Relative = relative;
         }
 
         public UIWidget Target { get; private set; }
 
         public int[] Offsets { get; private set; }
-
-        public NGUIExtensions.AnchorRelative Relative { get; private set; }
     }
 }

@@ -1,10 +1,6 @@
-using Planet.Enums;
-using UnityEngine;
-
 namespace Planet.View.Entity
 {
 	public interface IWeaponModelFactory
 	{
-		Mesh this[WeaponType type] { get; }
 	}
 }

@@ -62,8 +62,6 @@ namespace Planet.Model.Entity.TileEntity
         private static void Set(FurnaceProcess process, pProcess value)
         {
             process.IsActive = value != null && value.is_active;
-            process.StartTime = value != null ? value.start_time : 0;
-            process.EndTime = value != null ? value.end_time : 0;
         }
 
         private void UpdateSlot(int index, ItemStack itemStack)

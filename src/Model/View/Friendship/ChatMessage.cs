@@ -1,14 +1,10 @@
 namespace Planet.Model.View.Friendship
 {
     /// <summary>
-    /// One message of the chat with a user; IsOwn marks the player's own.
+    /// One message of the chat with a user, and whether it has been read.
     /// </summary>
     public class ChatMessage
     {
-        public bool IsOwn { get; set; }
-
         public bool IsRead { get; set; }
-
-        public string Message { get; set; }
     }
 }

@@ -7,8 +7,6 @@ namespace Planet.Model.View.Friendship
     /// </summary>
     public class UserInfo
     {
-        public long Id { get; set; }
-
         public string Name { get; set; }
 
         public FriendshipStatus Status { get; set; }

@@ -8,6 +8,5 @@ namespace Planet.View.Game.Shared
     /// </summary>
     public interface IRuntimeInstantiatedItem : ITestableComponent, IReleasable
     {
-        void Initialize(ITransform parent, string objName);
     }
 }

@@ -14,10 +14,6 @@ namespace Planet.Model.Network.Protobuf.Event {
       get { return pMessage.Type.PLAYER_MOVE_FAILED_EVENT; }
     }
 
-    public ActionError ErrorCode {
-      get { return Message.player_move_failed_event.error_code; }
-    }
-
     public pMapPosition RollbackPosition {
       get { return Message.player_move_failed_event.rollback_position; }
     }
