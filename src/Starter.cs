@@ -35,6 +35,7 @@ using Planet.View.Game.HUD.FPS;
 using Planet.View.Game.HUD.MediaShare;
 using Planet.View.Game.HUD.Stats.HungerStats;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Ninject;
 using Planet.Controller;
@@ -93,6 +94,7 @@ using Planet.View.Shared.Windows.MessageWindow;
 using Planet.View.Shared.Windows.SliderWindow;
 using Planet.View.UIRootInheritor;
 using Uniject.Impl;
+using Uniject.Interface;
 using UnityEngine;
 
 namespace Planet
@@ -385,6 +387,7 @@ namespace Planet
             kernel.Bind<ILocalServer>().To<BenchmarkServer>().InSingletonScope();
             kernel.Get<IOptionsService>().SetBenchmarkEnabled(true);
             BenchmarkGameProcessController game = kernel.Get<BenchmarkGameProcessController>();
+            ReleaseOnMapLeft(kernel, game);
             game.Start();
             return kernel.Get<IBenchmarkService>();
         }
@@ -411,8 +414,46 @@ namespace Planet
         {
             ILocalServer localServer = kernel.Get<ILocalServer>();
             kernel.Get<IProcessEventService>().MapLeft += () => Report("Map left");
-            kernel.Get<SurvivalGameProcessController>().Start();
+            SurvivalGameProcessController game = kernel.Get<SurvivalGameProcessController>();
+            ReleaseOnMapLeft(kernel, game);
+            game.Start();
             return localServer;
+        }
+
+        /// <summary>
+        /// Releases the session once, when the map is left.
+        /// </summary>
+        private static void ReleaseOnMapLeft(IKernel kernel, IReleasable game)
+        {
+            IProcessEventService processEventService = kernel.Get<IProcessEventService>();
+            Action onMapLeft = null;
+            onMapLeft = () =>
+            {
+                processEventService.MapLeft -= onMapLeft;
+                Release(game);
+            };
+            processEventService.MapLeft += onMapLeft;
+        }
+
+        /// <summary>
+        /// Releases the releasable, then each one that its Release hands back; a null entry or a
+        /// null list is skipped.
+        /// </summary>
+        private static void Release(IReleasable releasable)
+        {
+            if (releasable == null)
+            {
+                return;
+            }
+            IList<IReleasable> releasables = releasable.Release();
+            if (releasables == null)
+            {
+                return;
+            }
+            foreach (IReleasable next in releasables)
+            {
+                Release(next);
+            }
         }
 
         private static void Report(string line)

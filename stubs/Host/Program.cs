@@ -18,6 +18,8 @@ namespace Host
     {
         private const float LongPressSeconds = 2f;
         private const int FrameMilliseconds = 16;
+        // A user cannot touch a screen within its first frames; its first layout settles meanwhile.
+        private const float SettleSeconds = 0.5f;
 
         private static readonly Stopwatch _clock = Stopwatch.StartNew();
         private static double _lastFrame;
@@ -34,6 +36,7 @@ namespace Host
             }
             Call(starter, "Start");
             RunFrame();
+            Wait(SettleSeconds);
             string line;
             while ((line = Console.ReadLine()) != null)
             {

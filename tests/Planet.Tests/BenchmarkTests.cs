@@ -68,6 +68,24 @@ namespace Planet.Tests
         }
 
         [Fact]
+        public void QuittingReleasesTheSessionSoTheRunStops()
+        {
+            bool finished = false;
+            Starter.OpenBenchmark(_kernel).BenchmarkFinish += () => finished = true;
+            while (_player.Position.z < 2)
+            {
+                Frame();
+            }
+
+            Input.PressKey(KeyCode.Escape);
+            Frames(1000);
+
+            Assert.Equal(GameState.MainMenu, _kernel.Get<IProcessActionService>().GameState);
+            Assert.False(_kernel.Get<IWindowsService>().MessageWindowController.IsShown);
+            Assert.False(finished);
+        }
+
+        [Fact]
         public void StopUndoesTheRunningMove()
         {
             IBenchmarkService benchmark = Starter.OpenBenchmark(_kernel);

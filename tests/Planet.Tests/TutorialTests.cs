@@ -14,6 +14,7 @@ using Planet.Model.Network.Protobuf.Elements;
 using Planet.Service.EntityPool;
 using Planet.Service.Network;
 using Planet.Tools.Map;
+using Planet.View.UIRootInheritor;
 using protocol;
 using Uniject.Impl;
 using UnityEngine;
@@ -72,20 +73,23 @@ namespace Planet.Tests
         }
 
         [Fact]
-        public void DroppedItemIsPickedUpIntoTheInventory()
+        public void DroppingKeepsTheRestOfTheStackAndTheDroppedItemIsPickedUp()
         {
             var pool = ((ISurvivalEntityPoolService)_kernel.Get<IEntityPoolService>()).DroppableItemsPool;
-            _inventory[3] = _items.CreateItemStack(4, 5);
+            _inventory[3] = _items.CreateItemStack(4, 9);
 
-            Send(pMessage.Type.DROP_ITEM_ACTION, m => m.drop_item_action = new pDropItemAction { slot = 3, count = 5 });
-            Assert.Null(_inventory[3]);
+            Send(pMessage.Type.DROP_ITEM_ACTION, m => m.drop_item_action = new pDropItemAction { slot = 3, count = 4 });
+            Assert.Equal("5xcobblestone:0", _inventory[3].ToString());
             var dropped = pool.Single();
-            Assert.Equal("5xcobblestone:0", dropped.Value.DroppableItem.ItemStack.ToString());
+            Assert.Equal("4xcobblestone:0", dropped.Value.DroppableItem.ItemStack.ToString());
             Assert.Equal(51.5f, dropped.Value.DroppableItem.Position.y);
 
             Send(pMessage.Type.PICK_ITEM_ACTION, m => m.pick_item_action = new pPickItemAction { entity_id = dropped.Key });
             Assert.Empty(pool);
-            Assert.Equal("5xcobblestone:0", _inventory[0].ToString());
+            Assert.Equal("9xcobblestone:0", _inventory[3].ToString());
+
+            Send(pMessage.Type.DROP_ITEM_ACTION, m => m.drop_item_action = new pDropItemAction { slot = 3, count = 9 });
+            Assert.Null(_inventory[3]);
         }
 
         [Fact]
@@ -193,6 +197,19 @@ namespace Planet.Tests
             Send(pMessage.Type.SUICIDE_ACTION, m => { });
             Assert.Equal("You died\r\n[0, 0]", Part(dieWindow, "Window/Title").GetComponent<UILabel>().text);
             UICamera.Click(Part(dieWindow, "Window/NegativeButton"));
+            Assert.Equal(GameState.MainMenu, _actions.GameState);
+            Assert.Empty(_kernel.Get<IMap>().Chunks);
+        }
+
+        [Fact]
+        public void TheHUDsMenuButtonLeavesTheMap()
+        {
+            Transform hud = _kernel.Get<IUIRootInheritor>().Transform.Find("Game/HUD");
+            // Earlier sessions' HUDs share the root; this session's is the last one added.
+            Transform topButtons = hud.Cast<Transform>().Last(x => x.name == "TutorialTopButtons");
+
+            UICamera.Click(topButtons.Find("MenuButtons/MenuButton").gameObject);
+
             Assert.Equal(GameState.MainMenu, _actions.GameState);
             Assert.Empty(_kernel.Get<IMap>().Chunks);
         }

@@ -373,8 +373,8 @@ namespace Planet.Service.Tutorial {
 
 		/// <summary>
 		/// A dropped item spawns half a unit above the player. Its id is taken from the shared
-		/// static counter, so ids keep rising across instances. The whole slot is then cleared,
-		/// even when count is only part of the stack.
+		/// static counter, so ids keep rising across instances. The slot keeps what is left of
+		/// its stack, and is cleared once nothing is left.
 		/// </summary>
 		protected virtual void OnDropItem(ProtoAction protoAction) {
 			pDropItemAction dropItemAction = protoAction.Msg.drop_item_action;
@@ -403,13 +403,14 @@ namespace Planet.Service.Tutorial {
 				}
 			};
 			ProcessEventService.ProcessMapEntityUpdatedEvent(p);
+			int stackSize = InventorySurvival[dropItemAction.slot].StackSize - dropItemAction.count;
 			ProcessEventService.ProcessInventoryUpdatedEvent(new List<int> {dropItemAction.slot}, new List<pItemStack> {
 				new pItemStack {
 					item = new pItem {
-						type = 0,
-						metadata = 0
+						type = stackSize > 0 ? InventorySurvival[dropItemAction.slot].Item.Id : 0,
+						metadata = stackSize > 0 ? InventorySurvival[dropItemAction.slot].ItemDamage : 0
 					},
-					size = 0
+					size = stackSize > 0 ? stackSize : 0
 				}
 			}, false);
 		}

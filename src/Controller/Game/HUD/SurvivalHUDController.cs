@@ -35,7 +35,7 @@ namespace Planet.Controller.Game.HUD
 
     /// <summary>
     /// The HUD of survival play: the top buttons, the frame rate counter and the food points, and
-    /// the game menu on escape. The media share widget is built with it.
+    /// the game menu on escape and on the menu button. The media share widget is built with it.
     /// </summary>
     public abstract class SurvivalHUDController : ISurvivalHUDController
     {
@@ -79,6 +79,7 @@ namespace Planet.Controller.Game.HUD
             MediaShareController = viewControllerFactory.Get<IMediaShareController>();
             FPSController = viewControllerFactory.Get<IFPSController>();
             _userInputService.EscapePressed += ShowGameMenu;
+            TopButtonsController.MenuButtonPressed += ShowGameMenu;
         }
 
         public event Action QuitMenuItemPressed;
@@ -117,6 +118,7 @@ namespace Planet.Controller.Game.HUD
         public IList<IReleasable> Release()
         {
             _userInputService.EscapePressed -= ShowGameMenu;
+            TopButtonsController.MenuButtonPressed -= ShowGameMenu;
             return new List<IReleasable> { MediaShareController, TopButtonsController, FPSController, HungerStatsController };
         }
 
