@@ -112,10 +112,10 @@ namespace Planet.Tests
             {
                 Frame();
             }
-            // The count 3 ends on the fifth block entered.
-            Assert.Equal(5, _player.Position3I.Z);
+            // The count 3 ends on the fourth block entered.
+            Assert.Equal(4, _player.Position3I.Z);
             Frames(20);
-            Assert.Equal(5, _player.Position3I.Z);
+            Assert.Equal(4, _player.Position3I.Z);
         }
 
         [Fact]

@@ -67,6 +67,8 @@ namespace Planet.Tests
             ClickChunk(0, 0);
             ClickChunk(1, 1);
             UICamera.Click(Part(_rentChunk, "RentButton"));
+            // Coins that change while the slider is open show it again; the rent still goes once.
+            ((Account)_kernel.Get<IAccount>()).Coins = 120;
             UICamera.Type(Part(_kernel.Get<ISliderWindowController>(), "Window/Value"), "5");
             UICamera.Click(Part(_kernel.Get<ISliderWindowController>(), "Window/PositiveButton"));
 

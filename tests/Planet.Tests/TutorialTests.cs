@@ -124,9 +124,14 @@ namespace Planet.Tests
             Assert.Equal("7xplanks:0", _inventory[0].ToString());
             Assert.Equal("3xplanks:0", chest[0].ToString());
 
+            // The rest of the stack joins the same chest slot, though the player slot is empty by then.
+            Move(0, 0, 5, 7, false);
+            Assert.Null(_inventory[0]);
+            Assert.Equal("10xplanks:0", chest[0].ToString());
+
             Move(0, 0, 5, 3, true);
-            Assert.Equal("10xplanks:0", _inventory[0].ToString());
-            Assert.Null(chest[0]);
+            Assert.Equal("3xplanks:0", _inventory[0].ToString());
+            Assert.Equal("7xplanks:0", chest[0].ToString());
 
             Send(pMessage.Type.CLOSE_BLOCK_ENTITY_ACTION, m => { });
             Assert.Null(((ProcessEventService)_kernel.Get<IProcessEventService>()).OpenedTileEntity);
@@ -151,6 +156,15 @@ namespace Planet.Tests
             Assert.Equal("1xiron_ingot:0", furnace.Result.ToString());
             Assert.Equal("1xiron_ore:0", furnace.Source.ToString());
             Assert.False(furnace.ItemBurningProcess.IsActive);
+
+            // A furnace closed while it smelts: a chest opened before the delay ends gets nothing.
+            _inventory[1] = _items.CreateItemStack(263);
+            Move(1, 1, 263, 1, false);
+            Send(pMessage.Type.CLOSE_BLOCK_ENTITY_ACTION, m => { });
+            ITileEntity chest = Open(0, 2);
+            Frames(1, 11f);
+            Assert.Null(chest[0]);
+            Assert.Null(chest[2]);
         }
 
         [Fact]

@@ -87,12 +87,13 @@ namespace Planet.Service.Network
         }
 
         /// <summary>
-        /// Updates the open block entity at that block: its slots and its furnace processes.
+        /// Updates the open block entity at that block and chunk: its slots and its furnace processes.
         /// </summary>
         public void ProcessBlockEntityUpdatedEvent(pBlockEntity blockEntity)
         {
             var tileEntity = OpenedTileEntity as TileEntity;
-            if (tileEntity == null || TDLBlockParser.PackPos(tileEntity.BlockPosition) != blockEntity.block_index)
+            if (tileEntity == null || TDLBlockParser.PackPos(tileEntity.BlockPosition) != blockEntity.block_index ||
+                tileEntity.ChunkPosition != new Vector2i(blockEntity.chunk_position.x, blockEntity.chunk_position.z))
             {
                 return;
             }

@@ -505,7 +505,9 @@ namespace Planet.Service.Tutorial {
 							break;
 						}
 						else if (chest[i].Item.Id == moveInventoryItem.item_type &&
-						         chest[i].ItemDamage == InventorySurvival[moveInventoryItem.source_slot].ItemDamage) {
+						         chest[i].ItemDamage == (InventorySurvival[moveInventoryItem.source_slot] != null
+							         ? InventorySurvival[moveInventoryItem.source_slot].ItemDamage
+							         : 0)) {
 							chestIndex = i;
 							break;
 						}
@@ -694,36 +696,39 @@ namespace Planet.Service.Tutorial {
 					// furnace slots 0 and 1 filled. Output slot 2 grows by one (empty gives 1, a
 					// stack of 4 gives 5), input slot 0 drops by one, and a final block-entity
 					// update marks both processes inactive. The furnace is read when the delay
-					// ends, not when the move happened.
+					// ends, not when the move happened. The slot updates go only while this
+					// furnace is still the open one; the final update names the furnace's block.
 					DelayedStartLauncher.PerformAction(() => {
 						ItemStack recordItem =
 							FurnaceRecipesService.GetSmeltingResult(furnaceTileEntity[0]);
 						int stackIndex = furnaceTileEntity[2] != null
 							? furnaceTileEntity[2].StackSize + 1
 							: 1;
-						ProcessEventService.ProcessInventoryUpdatedEvent(
-							new List<int> { 2 }, new List<pItemStack> {
-								new pItemStack {
-									item = new pItem {
-										type = recordItem.Item.Id,
-										metadata = recordItem.ItemDamage
-									},
-									size = stackIndex
-								}
-							}, true);
-						int itemStackSize = furnaceTileEntity[0].StackSize - 1;
-						ProcessEventService.ProcessInventoryUpdatedEvent(new List<int> { 0 },
-							new List<pItemStack> {
-								new pItemStack {
-									item = new pItem {
-										type = itemStackSize > 0 ? furnaceTileEntity[0].Item.Id : 0,
-										metadata = itemStackSize > 0
-											? furnaceTileEntity[0].ItemDamage
-											: 0
-									},
-									size = itemStackSize > 0 ? itemStackSize : 0
-								}
-							}, true);
+						if (ActiveTileEntity == furnaceTileEntity) {
+							ProcessEventService.ProcessInventoryUpdatedEvent(
+								new List<int> { 2 }, new List<pItemStack> {
+									new pItemStack {
+										item = new pItem {
+											type = recordItem.Item.Id,
+											metadata = recordItem.ItemDamage
+										},
+										size = stackIndex
+									}
+								}, true);
+							int itemStackSize = furnaceTileEntity[0].StackSize - 1;
+							ProcessEventService.ProcessInventoryUpdatedEvent(new List<int> { 0 },
+								new List<pItemStack> {
+									new pItemStack {
+										item = new pItem {
+											type = itemStackSize > 0 ? furnaceTileEntity[0].Item.Id : 0,
+											metadata = itemStackSize > 0
+												? furnaceTileEntity[0].ItemDamage
+												: 0
+										},
+										size = itemStackSize > 0 ? itemStackSize : 0
+									}
+								}, true);
+						}
 						List<pItemStack> pItemStacks = new List<pItemStack>();
 						for (int i = 0; i < 3; i++) {
 							pItemStacks.Add(furnaceTileEntity[i] != null
@@ -740,10 +745,10 @@ namespace Planet.Service.Tutorial {
 						pInventory inventory = new pInventory();
 						inventory.item_stacks.AddRange(pItemStacks);
 						ProcessEventService.ProcessBlockEntityUpdatedEvent(new pBlockEntity {
-							block_index = TDLBlockParser.PackPos(ActiveTileEntity.BlockPosition),
+							block_index = TDLBlockParser.PackPos(furnaceTileEntity.BlockPosition),
 							chunk_position = new pChunkPosition {
-								x = ActiveTileEntity.ChunkPosition.X,
-								z = ActiveTileEntity.ChunkPosition.Z
+								x = furnaceTileEntity.ChunkPosition.X,
+								z = furnaceTileEntity.ChunkPosition.Z
 							},
 							type = pBlockEntityType.PROTO_FURNACE,
 							furnace = new pFurnace {

@@ -50,8 +50,8 @@ namespace Planet.View.OwnedRooms
             // Sprite names missing from the atlas fall back to the "Unknown" sprite.
             _icon.spriteName = _icon.atlas.GetSprite(spriteName) == null ? UnknownSpriteName : spriteName;
 
-            // Adds a new subscription on every call. If Initialize runs again on a pooled item,
-            // one press raises Clicked once per call.
+            // Removed first, so a pooled item initialized again still raises Clicked once a press.
+            _button.Clicked -= OnClicked;
             _button.Clicked += OnClicked;
             Initialize(parent, objName);
         }

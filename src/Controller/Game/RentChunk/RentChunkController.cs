@@ -331,10 +331,12 @@ namespace Planet.Controller.Game.RentChunk
                     // The dialog shows the shortfall, e.g. price 45 with 30 coins shows 15, while
                     // the full price is what goes to the store event.
                     _windowsService.DialogWindowController.ShowInsufficientFundsDialog(price - _account.Coins);
-                    // Subscribed anonymously and never removed, so every shortfall adds another
-                    // handler to the dialog controller.
-                    _windowsService.DialogWindowController.Closed += (buttonType =>
+                    // The handler unsubscribes itself, so a later dialog does not go to the store
+                    // or reopen the slider for this shortfall.
+                    Action<WindowButtonType> insufficientFundsDialogOnClosed = null;
+                    insufficientFundsDialogOnClosed = (buttonType =>
                     {
+                        _windowsService.DialogWindowController.Closed -= insufficientFundsDialogOnClosed;
                         switch (buttonType)
                         {
                             case WindowButtonType.Positive:
@@ -350,6 +352,7 @@ namespace Planet.Controller.Game.RentChunk
                         }
 
                     });
+                    _windowsService.DialogWindowController.Closed += insufficientFundsDialogOnClosed;
                 }
                 else
                 {
@@ -363,7 +366,9 @@ namespace Planet.Controller.Game.RentChunk
 
         private void ShowSlider()
         {
-            // Subscribed before showing so a close straight from Show is still handled.
+            // Subscribed before showing so a close straight from Show is still handled; removed
+            // first so a slider shown again while open still reports once.
+            _windowsService.SliderWindowController.Closed -= SliderWindowControllerOnClosed;
             _windowsService.SliderWindowController.Closed += SliderWindowControllerOnClosed;
             // Outside the underground build the third value is fixed to the maximum rent days.
             int minSliderValue = Constants.IsUndergroundBuild ? 1 : _setupProtocolSettings.MaxChunkRentDays;

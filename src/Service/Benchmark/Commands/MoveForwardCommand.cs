@@ -32,8 +32,8 @@ namespace Planet.Service.Benchmark.Commands
             if (changedBlock)
             {
                 // Post-decrement compares the old value, so with _blocks = 3 the step ends on the
-                // fifth block change (3, 2, 1, 0 pass, -1 ends it).
-                if (this._blocks-- < 0)
+                // fourth block change (3, 2, 1 pass, 0 ends it).
+                if (this._blocks-- <= 0)
                 {
                     // Both handlers are detached before Done so no further frame pushes movement
                     // after the step ends.

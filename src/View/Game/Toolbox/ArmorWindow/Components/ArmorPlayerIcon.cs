@@ -17,6 +17,7 @@ namespace Planet.View.Game.Toolbox.ArmorWindow.Components
 		private IItemBuilder _itemBuilder;
 		private readonly Shader _defaultShader;
 		private readonly Shader _blockShader;
+		private Mesh _handItemMesh;
 
 		[Specify]
 		private UISprite _background;
@@ -144,6 +145,12 @@ namespace Planet.View.Game.Toolbox.ArmorWindow.Components
 			Model.Map.IMeshData meshData = item.BuildTool(_itemBuilder, metaData, 0);
 			Mesh m = new Mesh();
 			meshData.ToMesh(m, PlayerBody.ToolRenderer);
+			// The mesh built for the previous item is destroyed, since nothing else holds it.
+			if (_handItemMesh != null)
+			{
+				Object.Destroy(_handItemMesh);
+			}
+			_handItemMesh = m;
 
 			PlayerBody.ToolFilter.sharedMesh = m;
 			PlayerBody.ToolGameObject.SetActive(true);
