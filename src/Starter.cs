@@ -366,12 +366,12 @@ namespace Planet
                     break;
                 case "Benchmark":
                     IOptionsService options = _kernel.Get<IOptionsService>();
-                    IProcessActionService gameState = _kernel.Get<IProcessActionService>();
+                    IProcessActionService actionService = _kernel.Get<IProcessActionService>();
                     IWindowsService windows = _kernel.Get<IWindowsService>();
                     windows.MessageWindowController.Closed += () => Report("Result closed");
                     OpenBenchmark(_kernel).BenchmarkFinish += () => Report(string.Format(
                         "BenchmarkFinish: game state {0}, look radius {1}, benchmark enabled {2}",
-                        gameState.GameState, options.Options.ChunkletLookRadius, options.Options.BenchmarkEnabled));
+                        actionService.GameState, options.Options.ChunkletLookRadius, options.Options.BenchmarkEnabled));
                     break;
                 default:
                     throw new ArgumentException("Nothing to open by the name '" + name + "'");

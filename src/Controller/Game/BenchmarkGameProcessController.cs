@@ -92,7 +92,7 @@ namespace Planet.Controller.Game
             IGenericFactory<IDirectionArrowController> directionArrowControllerFactory,
             IDelayedStartLauncher delayedStartLauncher, 
             ICrashWatcherService crashWatcherService, IDamageSourceLibrary damageSourceLibrary, 
-            IAudioController audioControllery, 
+            IAudioController audioController, 
             ILocalServer localServer, 
             IBenchmarkService benchmarkService, 
             ISetupProtocolSettings setupProtocolSettings, 
@@ -139,7 +139,7 @@ namespace Planet.Controller.Game
                 delayedStartLauncher, 
                 crashWatcherService, 
                 damageSourceLibrary, 
-                audioControllery,
+                audioController,
                 averageFps, 
                 timeController,
                 coordinatesOffsetService)

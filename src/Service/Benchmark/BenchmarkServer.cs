@@ -55,13 +55,13 @@ namespace Planet.Service.Benchmark
                     if (!ChunksData.ContainsKey(new Vector2i(i, j)))
                     {
                         var tdlPos = new Vector2i(tdlX - 3, tdlZ - 3);
-                        byte[] targetChunk = ChunksData.ContainsKey(tdlPos) ? ChunksData[tdlPos] : DefaultChunk;
+                        byte[] sourceChunk = ChunksData.ContainsKey(tdlPos) ? ChunksData[tdlPos] : DefaultChunk;
                         // Each chunk gets its own copy so changes to one tile do not show up in
                         // the others repeating it.
-                        var copy = new byte[targetChunk.Length];
-                        for (var y = 0; y < targetChunk.Length; y++)
+                        var copy = new byte[sourceChunk.Length];
+                        for (var y = 0; y < sourceChunk.Length; y++)
                         {
-                            copy[y] = targetChunk[y];
+                            copy[y] = sourceChunk[y];
                         }
 
                         ChunksData.Add(new Vector2i(i, j), copy);

@@ -699,9 +699,9 @@ namespace Planet.Service.Tutorial {
 					// ends, not when the move happened. The slot updates go only while this
 					// furnace is still the open one; the final update names the furnace's block.
 					DelayedStartLauncher.PerformAction(() => {
-						ItemStack recordItem =
+						ItemStack smeltingResult =
 							FurnaceRecipesService.GetSmeltingResult(furnaceTileEntity[0]);
-						int stackIndex = furnaceTileEntity[2] != null
+						int resultStackSize = furnaceTileEntity[2] != null
 							? furnaceTileEntity[2].StackSize + 1
 							: 1;
 						if (ActiveTileEntity == furnaceTileEntity) {
@@ -709,10 +709,10 @@ namespace Planet.Service.Tutorial {
 								new List<int> { 2 }, new List<pItemStack> {
 									new pItemStack {
 										item = new pItem {
-											type = recordItem.Item.Id,
-											metadata = recordItem.ItemDamage
+											type = smeltingResult.Item.Id,
+											metadata = smeltingResult.ItemDamage
 										},
-										size = stackIndex
+										size = resultStackSize
 									}
 								}, true);
 							int itemStackSize = furnaceTileEntity[0].StackSize - 1;

@@ -13,9 +13,9 @@ namespace Planet.View.Entity
 	{
 		public RabbitMobView(
 			[Resource("Prefabs/Entity/Rabbit", Name = "Rabbit", ScenePath = "Entities/Mobs")] TestableGameObject obj,
-			IRabbitMob rabbitChildMapEntity,
+			IRabbitMob rabbitMapEntity,
 			ISetupProtocolSettings protocolSettings, IUnityEventService unityEventService) :
-			base(obj, rabbitChildMapEntity, protocolSettings, unityEventService)
+			base(obj, rabbitMapEntity, protocolSettings, unityEventService)
 		{
 
 		}

@@ -6,7 +6,7 @@ namespace Planet.View.Entity
 {
     public class WeaponModelFactory : IWeaponModelFactory
     {
-        private readonly Dictionary<WeaponType, Mesh> _weaponsGameObject;
+        private readonly Dictionary<WeaponType, Mesh> _weaponMeshes;
         
         public WeaponModelFactory()
         {
@@ -56,7 +56,7 @@ namespace Planet.View.Entity
                 Resources.Load<Mesh>("Weapon/arrow")
             );
             
-            _weaponsGameObject = weapons;
+            _weaponMeshes = weapons;
         }
 
         /// <summary>
@@ -64,6 +64,6 @@ namespace Planet.View.Entity
         /// dictionary indexer throw KeyNotFoundException instead of returning null.
         /// </summary>
         public Mesh this[WeaponType type] => 
-            (int)type >= 0 ? _weaponsGameObject[type] : null;
+            (int)type >= 0 ? _weaponMeshes[type] : null;
     }
 }

@@ -38,11 +38,11 @@ namespace Planet.View.OwnedRooms
         {
             base.Initialize(parent, name, text, value, fontType, uiScrollView, itemsWidth);
             // The value must be a Room, otherwise the cast throws InvalidCastException.
-            var value1 = (Room) value;
-            _expiresLabel.text = string.Format("{0}: {1} {2}", LangResources.OwnedRooms.Expire, value1.DaysTillExpiration, LangResources.Common.Days);
+            var room = (Room) value;
+            _expiresLabel.text = string.Format("{0}: {1} {2}", LangResources.OwnedRooms.Expire, room.DaysTillExpiration, LangResources.Common.Days);
             // The NGUI colour tags wrap only the game-type name.
             _typeLabel.text = string.Format("{0}: [c][065515FF]{1}[/c]", LangResources.OwnedRooms.Type,
-                    value1.GameType.ToLocalizedString());
+                    room.GameType.ToLocalizedString());
         }
     }
 }

@@ -23,9 +23,9 @@ namespace Planet.View.OwnedRooms
 		public override void Initialize(ITransform parent, string name, string text, object value, FontType fontType, UIScrollView uiScrollView, int itemsWidth = int.MinValue)
 		{
 			base.Initialize(parent, name, text, value, fontType, uiScrollView, itemsWidth);
-            var value1 = (Room)value;
+            var room = (Room)value;
 			// Mirrors the base class, which disables the button for the same condition.
-			_lockSprite.cachedGameObject.SetActive(!value1.JoinAccess);
+			_lockSprite.cachedGameObject.SetActive(!room.JoinAccess);
 		}
 	}
 }

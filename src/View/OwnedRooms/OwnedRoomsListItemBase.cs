@@ -37,15 +37,15 @@ namespace Planet.View.OwnedRooms
 		public override void Initialize(ITransform parent, string name, string text, object value, FontType fontType, UIScrollView uiScrollView, int itemsWidth = int.MinValue)
 		{
 			base.Initialize(parent, name, text, value, fontType, uiScrollView, itemsWidth);
-            var value1 = (Room)value;
+            var room = (Room)value;
 			// Rooms the player cannot join cannot be clicked, so no Join action is raised.
-			Button.isEnabled = value1.JoinAccess;
-			_entriesLabel.text = string.Format("{0}: {1}", LangResources.OwnedRooms.Entries, value1.Visits);
-			_likesLabel.text = string.Format("{0}: {1}", LangResources.OwnedRooms.Likes, value1.Likes);
+			Button.isEnabled = room.JoinAccess;
+			_entriesLabel.text = string.Format("{0}: {1}", LangResources.OwnedRooms.Entries, room.Visits);
+			_likesLabel.text = string.Format("{0}: {1}", LangResources.OwnedRooms.Likes, room.Likes);
 			// Falls back to the "Unknown" sprite when the atlas has no sprite named after the
 			// template id.
-			_templateSprite.spriteName = _templateSprite.atlas.GetSprite(value1.TemplateId.ToString()) == null ? UnknownSpriteName : value1.TemplateId.ToString();
-			_onlineLabel.text = string.Format("({0})", value1.Online);
+			_templateSprite.spriteName = _templateSprite.atlas.GetSprite(room.TemplateId.ToString()) == null ? UnknownSpriteName : room.TemplateId.ToString();
+			_onlineLabel.text = string.Format("({0})", room.Online);
 		}
 
 		public override void OnPutToPool()

@@ -55,19 +55,19 @@ namespace Planet.Model.Singleplayer.Map
                             return null;
                     }
 
-                    var dir2 = Vector3i.HorizontalDirections[Random.Next(Vector3i.HorizontalDirections.Length)];
+                    var fruitDirection = Vector3i.HorizontalDirections[Random.Next(Vector3i.HorizontalDirections.Length)];
                     // The fruit metadata depends only on the chosen side, so a zero position is
                     // passed.
-                    var mb = _blockSet[_blockId].Block
-                        .GetMetadata(DirectionToCardinalDirection(dir2), _map, Vector3i.Zero);
+                    var fruitMetadata = _blockSet[_blockId].Block
+                        .GetMetadata(DirectionToCardinalDirection(fruitDirection), _map, Vector3i.Zero);
                     // The fruit goes only into an empty cell over one of the listed ground ids. If
                     // that fails, nothing is retried this tick.
-                    var anotherBlock = _map.GetBlockData(pos + dir2 + Vector3i.Down).Id;
-                    if (_map.GetBlockData(pos + dir2).IsEmpty)
+                    var anotherBlock = _map.GetBlockData(pos + fruitDirection + Vector3i.Down).Id;
+                    if (_map.GetBlockData(pos + fruitDirection).IsEmpty)
                     {
                         if (anotherBlock == 60 || anotherBlock == 3 || anotherBlock == 31)
                         {
-                            _blocksProcessService.PutBlockData(_blockId, mb.DataLo, pos + dir2, false, false);
+                            _blocksProcessService.PutBlockData(_blockId, fruitMetadata.DataLo, pos + fruitDirection, false, false);
                         }
                     }
                 }
@@ -102,17 +102,17 @@ namespace Planet.Model.Singleplayer.Map
         private float GetGrowRate(IMap map, Vector3i pos, IBlockDecoratorSet blockSet)
         {
             var result = 1f;
-            var zp1 = map.GetBlockData(pos.X, pos.Y, pos.Z - 1).Id;
-            var zm1 = map.GetBlockData(pos.X, pos.Y, pos.Z + 1).Id;
-            var xp1 = map.GetBlockData(pos.X - 1, pos.Y, pos.Z).Id;
-            var xm1 = map.GetBlockData(pos.X + 1, pos.Y, pos.Z).Id;
-            var zp1Xp1 = map.GetBlockData(pos.X - 1, pos.Y, pos.Z - 1).Id;
-            var zm1Xp1 = map.GetBlockData(pos.X + 1, pos.Y, pos.Z - 1).Id;
-            var zm1Xm1 = map.GetBlockData(pos.X + 1, pos.Y, pos.Z + 1).Id;
-            var zp1Xm1 = map.GetBlockData(pos.X - 1, pos.Y, pos.Z + 1).Id;
-            var xEqualStemId = xp1 == Block.Id || xm1 == Block.Id;
-            var zEqualStemId = zp1 == Block.Id || zm1 == Block.Id;
-            var diagonalEqualStemId = zp1Xp1 == Block.Id || zm1Xp1 == Block.Id || zm1Xm1 == Block.Id || zp1Xm1 == Block.Id;
+            var zMinus = map.GetBlockData(pos.X, pos.Y, pos.Z - 1).Id;
+            var zPlus = map.GetBlockData(pos.X, pos.Y, pos.Z + 1).Id;
+            var xMinus = map.GetBlockData(pos.X - 1, pos.Y, pos.Z).Id;
+            var xPlus = map.GetBlockData(pos.X + 1, pos.Y, pos.Z).Id;
+            var xMinusZMinus = map.GetBlockData(pos.X - 1, pos.Y, pos.Z - 1).Id;
+            var xPlusZMinus = map.GetBlockData(pos.X + 1, pos.Y, pos.Z - 1).Id;
+            var xPlusZPlus = map.GetBlockData(pos.X + 1, pos.Y, pos.Z + 1).Id;
+            var xMinusZPlus = map.GetBlockData(pos.X - 1, pos.Y, pos.Z + 1).Id;
+            var xEqualStemId = xMinus == Block.Id || xPlus == Block.Id;
+            var zEqualStemId = zMinus == Block.Id || zPlus == Block.Id;
+            var diagonalEqualStemId = xMinusZMinus == Block.Id || xPlusZMinus == Block.Id || xPlusZPlus == Block.Id || xMinusZPlus == Block.Id;
 
             for (var x2 = pos.X - 1; x2 <= pos.X + 1; ++x2)
             {

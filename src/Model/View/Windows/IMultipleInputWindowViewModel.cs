@@ -19,7 +19,7 @@ namespace Planet.Model.View.Windows
         /// Errors defaults to Ok, so callers pass it only to show a failure.
         /// </summary>
         void Initialize(
-            string inputText,
+            string firstInputText,
             string secondInputText,
             string thirdInputText,
             MultipleInputWindowController.Errors errors = MultipleInputWindowController.Errors.Ok);

@@ -130,15 +130,15 @@ namespace Planet.View.MainMenu.MapSelect
         {
             // The card's GameObject name must equal a MapType name (case-insensitive); any other
             // name makes Enum.Parse throw.
-            var centeredObject = (MapType) Enum.Parse(typeof (MapType), _centerOnChild.centeredObject.name, true);
-            _pageIndicator.Select((int) centeredObject);
-            OnChildCentered(centeredObject);
+            var mapType = (MapType) Enum.Parse(typeof (MapType), _centerOnChild.centeredObject.name, true);
+            _pageIndicator.Select((int) mapType);
+            OnChildCentered(mapType);
         }
 
-        private void OnChildCentered(MapType centeredObject)
+        private void OnChildCentered(MapType mapType)
         {
             var handler = ChildCentered;
-            if (handler != null) handler(centeredObject);
+            if (handler != null) handler(mapType);
         }
 
         private void OnGeometryUpdated()

@@ -22,6 +22,6 @@ namespace Planet.View.MainMenu.MapSelect.MapSelectItem
 		/// <summary>
 		/// Applies the item size, such as the one reported by the list's Ready event.
 		/// </summary>
-		void SetSize(Vector2 vector2);
+		void SetSize(Vector2 size);
 	}
 }

@@ -46,9 +46,9 @@ namespace Planet.View.MainMenu.MapSelect.MapSelectItem
             UpdateLocalization();
         }
 
-        public void SetSize(Vector2 vector2)
+        public void SetSize(Vector2 size)
         {
-            Background.SetVector2Scale(vector2);
+            Background.SetVector2Scale(size);
         }
 
         private void LocalizationServiceOnLocalizationChanged()
