@@ -145,10 +145,8 @@ namespace Planet.Tests
         [Fact]
         public void TheOtherRoomActionsSerializeLikeTheOthers()
         {
-            var like = (ProtoAction)System.Activator.CreateInstance(typeof(ListRoomsAction).Assembly
-                .GetType("Planet.Model.Network.Protobuf.Action.OwnedRooms.LikeRoomAction"), 7L);
-            var deactivated = (ProtoAction)System.Activator.CreateInstance(typeof(ListRoomsAction).Assembly
-                .GetType("Planet.Model.Network.Protobuf.Action.PlayerDeactivatedAction"));
+            var like = new Planet.Model.Network.Protobuf.Action.OwnedRooms.LikeRoomAction(7L);
+            var deactivated = new PlayerDeactivatedAction();
 
             pMessage likeMessage = ProtoBuf.Serializer.DeepClone(like.Msg);
             pMessage deactivatedMessage = ProtoBuf.Serializer.DeepClone(deactivated.Msg);

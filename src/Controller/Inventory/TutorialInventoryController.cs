@@ -53,7 +53,7 @@ namespace Planet.Controller.Inventory
                     continue;
                 }
 
-                int taken = System.Math.Min(left, (int)slots[i].StackSize);
+                int taken = System.Math.Min(left, slots[i].StackSize);
                 slots[i].StackSize -= (byte)taken;
                 left -= taken;
                 if (slots[i].StackSize == 0)

@@ -51,7 +51,7 @@ namespace Planet.Model.Entity
 
 		public override void Fall(float fallBlockCount)
 		{
-			OnEntityFalling(MathU.CeilToInt(fallBlockCount));
+			OnEntityFalling(Mathf.CeilToInt(fallBlockCount));
 		}
 
 		private void OnEntityFalling(int fallBlockCount)

@@ -359,7 +359,7 @@ namespace Planet.Service.Tutorial {
 			ProcessEventService.ProcessInventoryUpdatedEvent(new List<int> { stackIndex }, new List<pItemStack>() {
 				new pItemStack {
 					item = new pItem() {
-						type = (int)recipe.CraftingResult.Item.Id,
+						type = recipe.CraftingResult.Item.Id,
 						metadata = recipe.CraftingResult.ItemDamage
 					},
 					size = (InventorySurvival[stackIndex] != null

@@ -217,7 +217,7 @@ namespace Planet.View.OwnedRooms
 		{
 			// Fits as many cells as the background width allows. For example, a width of 500 with
 			// a cellWidth of 120 gives 4 per line.
-			_itemsGrid.maxPerLine = MathU.FloorToInt(_listBackground.width / _itemsGrid.cellWidth);
+			_itemsGrid.maxPerLine = Mathf.FloorToInt(_listBackground.width / _itemsGrid.cellWidth);
 			_itemsGrid.Reposition();
 			// Top-pivot when fewer columns fit than designed, otherwise centre the content.
 			_scrollView.contentPivot = _defaultMaxPerLine > _itemsGrid.maxPerLine ? UIWidget.Pivot.Top : UIWidget.Pivot.Center;

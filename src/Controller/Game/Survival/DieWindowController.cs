@@ -27,7 +27,7 @@ namespace Planet.Controller.Game.Survival
 
         public void Show(string deathMessage, Vector2i chunkPosition)
         {
-            ((IDialogWindowView) _view).SetParameters(string.Format("{0}\r\n[{1}, {2}]", deathMessage,
+            _view.SetParameters(string.Format("{0}\r\n[{1}, {2}]", deathMessage,
                 chunkPosition.X, chunkPosition.Z),
                 null, LangResources.Common.Respawn, LangResources.Common.QuitToTitle);
 

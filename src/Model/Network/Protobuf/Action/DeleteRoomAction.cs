@@ -8,11 +8,10 @@ namespace Planet.Model.Network.Protobuf.Action {
   /// </summary>
   public class DeleteRoomAction : ProtoAction {
     public DeleteRoomAction(long roomId) {
-      var action = new protocol.pDeleteRoomAction {
+      // ProtoMessage returns this same field, so both must name delete_room_action.
+      Msg.delete_room_action = new protocol.pDeleteRoomAction {
         room_id = roomId
       };
-      // ProtoMessage returns this same field, so both must name delete_room_action.
-      Msg.delete_room_action = action;
     }
 
     public override protocol.pMessage.Type ProtoActionType {

@@ -8,10 +8,9 @@ namespace Planet.Model.Network.Protobuf.Action {
   /// </summary>
   public class EditRoomAction : ProtoAction {
     public EditRoomAction(protocol.pRoom room) {
-      var action = new protocol.pEditRoomAction {
+      Msg.edit_room_action = new protocol.pEditRoomAction {
         room = room
       };
-      Msg.edit_room_action = action;
     }
 
     public override protocol.pMessage.Type ProtoActionType {

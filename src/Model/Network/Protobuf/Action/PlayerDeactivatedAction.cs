@@ -7,9 +7,8 @@ namespace Planet.Model.Network.Protobuf.Action {
   /// </summary>
   internal class PlayerDeactivatedAction : ProtoAction {
     public PlayerDeactivatedAction() {
-      var action = new pDeactivatePlayerAction();
       // Setting the empty message is still required, since ProtoMessage reads this field.
-      Msg.deactivatePlayerAction = action;
+      Msg.deactivatePlayerAction = new pDeactivatePlayerAction();
     }
 
     public override pMessage.Type ProtoActionType {

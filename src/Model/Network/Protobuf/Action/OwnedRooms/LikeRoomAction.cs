@@ -7,11 +7,10 @@ namespace Planet.Model.Network.Protobuf.Action.OwnedRooms {
   /// </summary>
   internal class LikeRoomAction : ProtoAction {
     public LikeRoomAction(long roomId) {
-      var action = new pLikeRoomAction {
+      // ProtoMessage reads back like_room_action, so the two must stay paired.
+      Msg.like_room_action = new pLikeRoomAction {
         room_id = roomId
       };
-      // ProtoMessage reads back like_room_action, so the two must stay paired.
-      Msg.like_room_action = action;
     }
 
     public override pMessage.Type ProtoActionType {
