@@ -118,8 +118,7 @@ namespace Planet
         }
 
         /// <summary>
-        /// Every interface that the program's jobs call, bound to the class that the program creates.
-        /// Other areas add their bindings here, under a heading of their own.
+        /// Every interface that the program calls, bound to the class that the program creates.
         /// </summary>
         public static void AddBindings(IKernel kernel)
         {
@@ -296,7 +295,7 @@ namespace Planet
         }
 
         /// <summary>
-        /// Opens a screen or a game mode by name. Other areas add their names here.
+        /// Opens a screen or a game mode by name.
         /// </summary>
         private void Open(string name)
         {

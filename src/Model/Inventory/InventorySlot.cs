@@ -1,7 +1,7 @@
 namespace Planet.Model.Inventory
 {
     /// <summary>
-    /// One slot of an inventory window, as its views name it.
+    /// One slot of an inventory window.
     /// </summary>
     public class InventorySlot
     {

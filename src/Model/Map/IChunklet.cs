@@ -1,7 +1,7 @@
 namespace Planet.Model.Map
 {
     /// <summary>
-    /// A section of a chunk, as the chunklet builder and factory name it.
+    /// A section of a chunk.
     /// </summary>
     public interface IChunklet
     {

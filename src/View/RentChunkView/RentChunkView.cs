@@ -414,13 +414,13 @@ namespace Planet.View.RentChunkView
             _minimapCameraChunkPosition = chunkPosition;
             var worldCameraPosition = Chunk.ToWorldPosition(chunkPosition, Vector3i.Zero);
 
-            // World coordinates are divided by the UI root scale to get local space. Half of 16
-            // world units, scaled the same way, is added on X and Z, and the height is scaled by
+            // World coordinates are divided by the UI root scale to get local space. Half a
+            // chunk's width, scaled the same way, is added on X and Z, and the height is scaled by
             // Y.
             _cameraTransform.localPosition = new Vector3(
-                worldCameraPosition.X / _scale.x + 16f / (2 * _scale.x), 
+                worldCameraPosition.X / _scale.x + Chunk.Size / (2 * _scale.x), 
                 MinimapCameraHeight / _scale.y,
-                worldCameraPosition.Z / _scale.z + 16f / (2 * _scale.z));
+                worldCameraPosition.Z / _scale.z + Chunk.Size / (2 * _scale.z));
         }
 
 

@@ -1,7 +1,7 @@
 namespace Planet.Model.Map.Block
 {
 	/// <summary>
-	/// A block definition, as the block set and the block data factory name it.
+	/// A block definition.
 	/// </summary>
 	public class Block
 	{

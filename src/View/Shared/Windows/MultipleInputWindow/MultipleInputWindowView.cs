@@ -1,7 +1,7 @@
 namespace Planet.View.Shared.Windows.MultipleInputWindow
 {
     /// <summary>
-    /// Declaration: the multiple input window, named by its interface for its configuration.
+    /// The multiple input window and the configuration of its fields.
     /// </summary>
     public class MultipleInputWindowView
     {
