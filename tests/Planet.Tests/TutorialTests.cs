@@ -213,6 +213,14 @@ namespace Planet.Tests
             UICamera.Click(Part(dieWindow, "Window/NegativeButton"));
             Assert.Equal(GameState.MainMenu, _actions.GameState);
             Assert.Empty(_kernel.Get<IMap>().Chunks);
+
+            // The left session's window handler is gone: a death in the next session respawns once.
+            int respawns = 0;
+            Starter.OpenTutorial(_kernel).Respawn += () => respawns++;
+            Frames(3, 0.02f);
+            Send(pMessage.Type.SUICIDE_ACTION, m => { });
+            UICamera.Click(Part(dieWindow, "Window/PositiveButton"));
+            Assert.Equal(1, respawns);
         }
 
         [Fact]

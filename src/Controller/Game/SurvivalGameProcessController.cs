@@ -155,6 +155,10 @@ namespace Planet.Controller.Game
             MapController.InitialBuildChunksCompleted -= MapControllerOnInitialBuildChunksCompleted;
             PlayerController.TransformChanged -= PlayerControllerOnTransformChanged;
             _hudController.QuitMenuItemPressed -= HudControllerOnQuitMenuItemPressed;
+            if (_dieWindowController != null)
+            {
+                _dieWindowController.Closed -= DieWindowControllerOnClosed;
+            }
             return new List<IReleasable> { _hudController };
         }
 
